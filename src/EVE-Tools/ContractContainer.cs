@@ -1,0 +1,22 @@
+namespace APIchecker
+{
+    public class ContractContainer
+    {
+        public EVE.Net.Character.Contracts.Contract Contract;
+        public System.Collections.Generic.List<EVE.Net.Character.ContractItems.Item> Items;
+        public string IssuerName;
+        public string AcceptorName;
+
+        public ContractContainer() : this(null, null)
+        {
+        }
+
+        public ContractContainer(EVE.Net.Character.Contracts.Contract c, System.Collections.Generic.List<EVE.Net.Character.ContractItems.Item> i)
+        {
+            this.Contract = c;
+            this.Items = i;
+            this.IssuerName = "";
+            this.AcceptorName = "";
+        }
+    }
+}

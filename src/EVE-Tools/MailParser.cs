@@ -1,0 +1,167 @@
+namespace APIchecker
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    //This is a very rough XML parser. Do NOT use it anywhere outside this code!
+    //It ONLY works for markup-free XML strings, delimited by HTML entities
+    public class MailParser
+    {
+        public RecursiveStringHolder Output;
+
+        public MailParser(string str)
+        {
+            str = str.Replace("&amp;", "&");
+            str = str.Replace("&lt;", "<");
+            str = str.Replace("&gt;", ">");
+            str = str.Replace("<br>", "\n");
+
+            this.Output = new RecursiveStringHolder(null, null, null);
+            this.Output.Parse(str);
+        }
+
+        public void ToRichTextBox(RichTextBox richbox, bool keepmarkup = true)
+        {
+            if (richbox != null)
+            {
+                this.Output.ToRichTextBox(richbox, keepmarkup);
+            }
+        }
+
+        public class RecursiveStringHolder
+        {
+            public string Tag;
+
+            public string[] Flags;
+
+            public MailParser.RecursiveStringHolder Parent;
+
+            public List<object> Children;
+
+            public RecursiveStringHolder(string tag, string[] flags, MailParser.RecursiveStringHolder parent)
+            {
+                this.Children = new List<object>();
+
+                this.Tag = tag;
+                this.Flags = flags;
+                this.Parent = parent;
+            }
+
+            public string Parse(string str)
+            {
+                while (str.IndexOf('<') != -1)
+                {
+                    int startIndex = str.IndexOf('<');
+                    int endIndex = str.IndexOf('>', startIndex);
+                    if (endIndex != -1)
+                    {
+                        string content = str.Substring(startIndex + 1, (endIndex - startIndex) - 1);
+
+                        Children.Add(str.Substring(0, startIndex));
+                        str = str.Remove(0, endIndex + 1);
+
+                        if (content.Length > 0L)
+                        {
+                            if (content.Substring(0, 1) == "/")
+                            {
+                                content = content.Remove(0, 1);
+                                if (!string.IsNullOrEmpty(Tag) && (Tag == content))
+                                {
+                                    return str;
+                                }
+                                for (RecursiveStringHolder parent = Parent; parent != null; parent = parent.Parent)
+                                {
+                                    if (!string.IsNullOrEmpty(parent.Tag) && (parent.Tag == content))
+                                    {
+                                        str = "</" + content + ">" + str;
+                                        return str;
+                                    }
+                                }
+                                Children.Add("</" + content + ">");
+
+                                continue;
+                            }
+                            string flags = "";
+
+                            int spaceIndex = content.IndexOf(' ');
+                            if (spaceIndex != -1)
+                            {
+                                flags = content.Substring(spaceIndex + 1);
+                                content = content.Remove(spaceIndex);
+                            }
+
+                            RecursiveStringHolder child = new RecursiveStringHolder(content, flags.Split(" ".ToCharArray()), this);
+                            str = child.Parse(str);
+
+                            Children.Add(child);
+                        }
+                    }
+                    else
+                    {
+                        Children.Add(str.Substring(0, startIndex + 1));
+                        str = str.Remove(0, startIndex + 1);
+                    }
+                }
+                Children.Add(str);
+                return "";
+            }
+
+            public void ToRichTextBox(RichTextBox richbox, bool keepmarkup)
+            {
+                if (richbox == null)
+                    return;
+
+                int frombeginning = richbox.TextLength - 1;
+                if (frombeginning < 0)
+                    frombeginning = 0;
+
+                foreach (object child in this.Children)
+                {
+                    if (child is string)
+                    {
+                        richbox.AppendText(child as string);
+                    }
+                    else if (child is RecursiveStringHolder)
+                    {
+                        (child as RecursiveStringHolder).ToRichTextBox(richbox, keepmarkup);
+                    }
+                }
+
+                if (string.IsNullOrEmpty(Tag))
+                    return;
+
+                richbox.Select(frombeginning, richbox.TextLength - frombeginning);
+
+                if (Tag == "font" && keepmarkup)
+                {
+                    foreach (string flag in Flags)
+                    {
+                        string attributeValue = "", attributeName = "";
+
+                        int pos = flag.IndexOf("=");
+
+                        if (pos != -1)
+                        {
+                            attributeName = flag.Substring(0, pos).ToLower();
+                            attributeValue = flag.Remove(0, pos + 1);
+                            attributeValue = attributeValue.Trim("\"".ToCharArray());
+                        }
+
+                        if (attributeName == "color")
+                        {
+                            richbox.SelectionColor = ColorTranslator.FromHtml(attributeValue);
+                        }
+                        else if (attributeName == "size")
+                        {
+                            richbox.SelectionFont = new Font(FontFamily.GenericSansSerif, (float)Convert.ToDecimal(attributeValue));
+                        }
+                    }
+                }
+
+                richbox.DeselectAll();
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+using EVE.Net.Character.AssetList;
+
+using EveData;
+
+namespace APIchecker
+{
+  public class AssetStation : AssetContainer
+  {
+    public Station Station;
+
+    public string Name
+    {
+      get
+      {
+        if (this.Station == null)
+          return null;
+        else
+          return this.Station.Name;
+      }
+    }
+
+    public AssetStation(Station station)
+    {
+      this.Station = station;
+      this.Assets = new List<AssetEntry>();
+    }
+  }
+}
