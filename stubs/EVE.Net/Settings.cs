@@ -1,0 +1,18 @@
+// Part of the stand-in for the EVE.Net library: where the API is served and where cached files go.
+using System;
+using System.IO;
+
+namespace EVE.Net
+{
+    public static class Settings
+    {
+        public static string BaseURL = "http://127.0.0.1:8090";
+        public static readonly string CacheFolder;
+
+        static Settings()
+        {
+            CacheFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cache");
+            Directory.CreateDirectory(CacheFolder);
+        }
+    }
+}
