@@ -6,9 +6,9 @@ using EVE.Net;
 using EVE.Net.Character;
 using System.Collections;
 using System.Text.RegularExpressions;
-using EveData;
+using static APIchecker.EveData;
 using System.Xml.XPath;
-using Type = EveData.Type;
+using Type = APIchecker.EveData.Type;
 
 namespace APIchecker
 {
@@ -223,7 +223,8 @@ namespace APIchecker
 			}
 			foreach (DictionaryEntry drone in (Hashtable)h["Drones"])
 			{
-				EveData.Type d = Data.GetTypeByName((string)drone.Key);
+				EveData.Type d = null;
+				Data.Types.TryGetValue((string)drone.Key, out d);
 				int c = Convert.ToInt32((double)drone.Value);
 				if (d != null) DroneBay.Add(d, c);
 			}

@@ -7,8 +7,6 @@ using system=System;
 namespace APIchecker
 {
     using EVE.Net.Character;
-    using EVE.Net.Character.MailBodies;
-	using EVE.Net.Character.MailMessages;
 
     /// <summary>
     ///  Social life window, shows standings and various characters

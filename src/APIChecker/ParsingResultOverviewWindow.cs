@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using EVE.Net;
 using EVE.Net.Character;
 using EVE.Net.Account;
-using EveData;
+using static APIchecker.EveData;
 using BrightIdeasSoftware;
 
 namespace APIchecker

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
-using EVE.Net.Helpers.Net;
 using Notice = EVE.Net.Character.Notifications.Notice;
 using System.Text.RegularExpressions;
-using EveData;
+using static APIchecker.EveData;
 
 namespace APIchecker {
     public class NotificationList : UserControl {

@@ -1,5 +1,3 @@
-using EVE.Net.Character.MailBodies;
-using EVE.Net.Character.MailMessages;
 
 namespace APIchecker
 {

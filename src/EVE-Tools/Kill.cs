@@ -1,5 +1,5 @@
 using APIchecker.Properties;
-using EveData;
+using static APIchecker.EveData;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,7 +2,7 @@ namespace APIchecker
 {
    using EVE.Net;
    using EVE.Net.Character;
-   using EveData;
+   using static APIchecker.EveData;
    using System;
    using System.Collections.Generic;
    using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using EVE.Net.Character.CharacterSheet;
+using static EVE.Net.Character.CharacterSheet;
 
 namespace APIchecker
 {
@@ -272,7 +272,7 @@ namespace APIchecker
 
             skillComparison.FillControl(fit.SkillComparisonList(Skills));
 
-            pictureShip.ImageLocation = string.Format(@"Images\{0}_64.png", fit.Ship.ID);
+            pictureShip.ImageLocation = string.Format("Images/{0}_64.png", fit.Ship.ID);
             labelShipType.Text = fit.Ship.Name;
 
             ResumeLayout(true);

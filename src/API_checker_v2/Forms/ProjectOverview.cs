@@ -570,7 +570,7 @@ namespace APIchecker
         public void APICheckCompleted(object step)
         {
             // Tell Social Life to preload window data
-            foreach (APIKey k in Settings.Current.Project.Keys)
+            foreach (APIKey k in Settings.Current.Project.Keys.Concat(Settings.Current.Project.TemporaryKeys))
             {
                 foreach (CharacterInformation c in k.CharInfoList)
                 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Util;
+using static APIchecker.Util;
 using EVE.Net;
 
 	namespace APIchecker 

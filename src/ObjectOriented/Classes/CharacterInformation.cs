@@ -8,7 +8,7 @@ using System.Threading;
 
 using EVE.Net;
 using EVE.Net.Character;
-using EveData;
+using static APIchecker.EveData;
 using APIchecker.Properties;
 
 namespace APIchecker
@@ -729,8 +729,8 @@ namespace APIchecker
                             {
                                 if ((container.Contract.acceptorID == entry.contactID) || (container.Contract.issuerID == entry.contactID))
                                 {
-                                    String acceptor = (container.Contract.acceptorID == entry.contactID) ? sheet.name : entry.contactName;
-                                    String issuer = (container.Contract.acceptorID == entry.contactID) ? entry.contactName : sheet.name;
+                                    String acceptor = (container.Contract.acceptorID == entry.contactID) ? entry.contactName : sheet.name;
+                                    String issuer = (container.Contract.acceptorID == entry.contactID) ? sheet.name : entry.contactName;
                                     container.AcceptorName = acceptor;
                                     container.IssuerName = issuer;
                                     contact.ContractList.Add(container);

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using EVE.Net.Character.AssetList;
 
-using EveData;
+using static APIchecker.EveData;
 
 namespace APIchecker
 {

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
-using EVE.Net.Character.AssetList;
 
-using EveData;
+using static APIchecker.EveData;
 
 namespace APIchecker
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using EVE.Net;
 using EVE.Net.Character;
-using EVE.Net.Character.CharacterSheet;
+using static EVE.Net.Character.CharacterSheet;
 
 namespace APIchecker
 {
