@@ -1,0 +1,13 @@
+// Quickstart window of API checker: the getting-started steps.
+using System.Windows.Forms;
+
+namespace APIchecker
+{
+    public partial class QuickstartWindow : Form
+    {
+        public QuickstartWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}
