@@ -48,7 +48,7 @@ namespace StandIn
         public static void Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : "8090";
-            Data = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            Data = Path.GetFullPath(args.Length > 1 ? args[1] : "data");
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
