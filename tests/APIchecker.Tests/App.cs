@@ -98,6 +98,18 @@ namespace APIchecker.Tests
             return Ui(() => Application.OpenForms.OfType<T>().LastOrDefault());
         }
 
+        // A private field of a form or control, e.g. one of its Designer controls
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Clicks a control as the user does (raises its Click event)
+        public static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
         // Waits for a message box, answers it and returns its text
         public string Answer(DialogResult result, int seconds = 20)
         {
