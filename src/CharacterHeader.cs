@@ -138,6 +138,7 @@ namespace APIchecker
             this.pictureAvatar.Size = new System.Drawing.Size(128, 128);
             this.pictureAvatar.TabIndex = 0;
             this.pictureAvatar.TabStop = false;
+            this.pictureAvatar.WaitOnLoad = true;
             // 
             // labelName
             // 
@@ -229,6 +230,7 @@ namespace APIchecker
             this.pictureCorp.Size = new System.Drawing.Size(30, 30);
             this.pictureCorp.TabIndex = 23;
             this.pictureCorp.TabStop = false;
+            this.pictureCorp.WaitOnLoad = true;
             // 
             // pictureAlliance
             // 
@@ -237,6 +239,7 @@ namespace APIchecker
             this.pictureAlliance.Size = new System.Drawing.Size(30, 30);
             this.pictureAlliance.TabIndex = 24;
             this.pictureAlliance.TabStop = false;
+            this.pictureAlliance.WaitOnLoad = true;
             // 
             // labelCorpDuration
             // 

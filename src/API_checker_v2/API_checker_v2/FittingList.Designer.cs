@@ -176,6 +176,7 @@ namespace APIchecker
             this.pictureShip.Size = new System.Drawing.Size(64, 64);
             this.pictureShip.TabIndex = 1;
             this.pictureShip.TabStop = false;
+            this.pictureShip.WaitOnLoad = true;
             // 
             // skillComparison
             // 
