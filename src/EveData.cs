@@ -314,6 +314,8 @@ namespace APIchecker
                             }
                         }
                     }
+                } catch (ThreadAbortException) {
+                    // Mono aborts this background thread when the program closes
                 } catch (Exception e) {
                     MessageBox.Show("There was an error fetching the data. The application will now close.\n\nError: " + e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     System.Environment.Exit(0);

@@ -56,16 +56,21 @@ namespace APIchecker.Tests
         public MainWindow Main;
 
         // A fresh program, started as a user starts it, in the folder that holds data/ and Images/
-        public App()
+        public App() : this(false)
+        {
+            Ui(() => Settings.Current.AutoSave = true);
+        }
+
+        // keepSettings: a restarted program that reads the settings.js the last one saved
+        public App(bool keepSettings)
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            File.Delete(Settings.FileName);
+            if (!keepSettings) File.Delete(Settings.FileName);
             var ui = new Thread(() => { Main = new MainWindow(); Application.Run(Main); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
             Wait(() => Main != null && Main.IsHandleCreated && EveData.Data.FetchComplete, 30);
-            Ui(() => Settings.Current.AutoSave = true);
         }
 
         public void Dispose()

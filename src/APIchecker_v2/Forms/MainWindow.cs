@@ -352,7 +352,7 @@ using EVE.Net;
 			
 			private void showreadmeToolStripMenuItem_Click(object sender, EventArgs e)
 			{
-				System.Diagnostics.Process.Start("readme.txt");
+				System.Diagnostics.Process.Start("xdg-open", "readme.txt");
 			}
 			
 			private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
