@@ -395,6 +395,7 @@ namespace APIchecker
 						if (t != null) f.Ship = t;
 						else Logger.Log(LogType.Basic, "Unknown shiptype: {0}", shipname);
 					}
+					if (f.Ship == null) continue;
 					var hardware = nodes.Current.Select("hardware");
 					while (hardware.MoveNext())
 					{
