@@ -74,6 +74,9 @@ namespace EVE.Net
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Timeout = 60000;
+            // The API and the image server are two hosts, but one on the stand-in: keep the API's connections apart, or
+            // pictures the UI thread has not yet read hold both and a call on the UI thread waits for them for ever.
+            request.ConnectionGroupName = "EVE.Net";
             try
             {
                 return Read(request.GetResponse());
