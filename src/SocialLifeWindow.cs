@@ -372,6 +372,8 @@ namespace APIchecker
         /// </summary>
         private void SocialLifeWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             this.Hide();
             e.Cancel = true;
         }

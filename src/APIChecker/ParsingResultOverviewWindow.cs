@@ -474,6 +474,8 @@ namespace APIchecker
             if (this.LastCharacter.Window != null)
             {
                 this.LastCharacter.Window.Show();
+                this.LastCharacter.Window.SendToBack(); // Mono raises a shown MDI child only when its z-order changes
+                this.LastCharacter.Window.BringToFront();
             }
         }
 

@@ -11,7 +11,7 @@ namespace EVE.Net
 
         static Settings()
         {
-            CacheFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cache");
+            CacheFolder = Path.Combine(Path.GetDirectoryName(typeof(Settings).Assembly.Location), "cache");
             Directory.CreateDirectory(CacheFolder);
         }
     }

@@ -24,7 +24,7 @@ namespace APIchecker.Tests
         public StandIn()
         {
             if (Listening()) return;
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string root = Path.GetFullPath(Path.Combine(App.Folder, "../../../../.."));
             string exe = Directory.GetFiles(Path.Combine(root, "stubs/StandIn/bin"), "StandIn.exe", SearchOption.AllDirectories).First();
             server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 8090 \"{1}\"", exe, Path.Combine(root, "stubs/StandIn/data"))) { UseShellExecute = false });
             App.Wait(Listening);
@@ -53,6 +53,8 @@ namespace APIchecker.Tests
         public const string Key1 = "1000001", VCode1 = "k7Qm2XvR9pLw4TzN8bYc3HdF6sJa1GuE5oKi0VyMn7Pq2RtWx4ZeB9hC3LgD6fSj";
         public const string Key2 = "1000002", VCode2 = "Ta8Lr3Zq6WmX1cVb9NyK4uHs7PdG2jFo5EiR0kYw8MnB3vQt6ZxC1lJg4SpA9hDe";
 
+        // The test output folder, which holds the program with its data/ and Images/
+        public static readonly string Folder = Path.GetDirectoryName(typeof(App).Assembly.Location);
         public MainWindow Main;
 
         // A fresh program, started as a user starts it, in the folder that holds data/ and Images/
@@ -64,7 +66,7 @@ namespace APIchecker.Tests
         // keepSettings: a restarted program that reads the settings.js the last one saved
         public App(bool keepSettings)
         {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Directory.SetCurrentDirectory(Folder);
             if (!keepSettings) File.Delete(Settings.FileName);
             var ui = new Thread(() => { Main = new MainWindow(); Application.Run(Main); });
             ui.SetApartmentState(ApartmentState.STA);

@@ -78,7 +78,7 @@ namespace APIchecker.Tests
         [Fact]
         public void SettingsFileKeepsValidValuesAndFallsBackOnBadOnes()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.FileName);
+            string file = Path.Combine(App.Folder, Settings.FileName);
             File.WriteAllText(file, "{\"RecentProjects\":[\"a.apf\",\"a.apf\",3,\"b.apf\"],\"LogType\":5,\"KeepHTMLMarkup\":\"yes\"," +
                 "\"AutoSave\":true,\"ClearCacheDays\":2.5,\"KillboardCrawlMonths\":49,\"MarketStatsDays\":2,\"AwoxIgnorePods\":true,\"OpenWindows\":8}");
             using (var app = new App(true))

@@ -939,7 +939,8 @@ namespace APIchecker
         {
             DateTime startTime = DateTime.Now;
             Job.PerformStep("Preloading social life window for " + this.CharSheet.name);
-            SocialLifeWindow TemporaryWindow = new SocialLifeWindow();
+            // Created on the UI thread: under Mono a control's window belongs to the thread that creates it
+            SocialLifeWindow TemporaryWindow = (SocialLifeWindow)Settings.Current.MainWindow.Invoke(new Func<SocialLifeWindow>(() => new SocialLifeWindow()));
             TemporaryWindow.CharInfo = this;
             TemporaryWindow.FillWindow();
             Settings.Current.MainWindow.Invoke(Settings.Current.MainWindow.MDIParentInvoke, TemporaryWindow);
