@@ -125,6 +125,7 @@ using EVE.Net;
 									MessageBoxButtons.YesNo) == DialogResult.Yes)
 							{
 								Settings.Current.RecentProjects.Remove(filename);
+								this.RefreshRecentList();
 							}
 						}
 
