@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace APIchecker
 {
@@ -76,6 +77,7 @@ namespace APIchecker
         }
         #endregion
 
+        [MethodImpl(MethodImplOptions.Synchronized)] // steps come from several threads at once
         public static void PerformStep(string msg = "")
         {
             if (Current == null) return;

@@ -942,7 +942,7 @@ namespace APIchecker
             // Created on the UI thread: under Mono a control's window belongs to the thread that creates it
             SocialLifeWindow TemporaryWindow = (SocialLifeWindow)Settings.Current.MainWindow.Invoke(new Func<SocialLifeWindow>(() => new SocialLifeWindow()));
             TemporaryWindow.CharInfo = this;
-            TemporaryWindow.FillWindow();
+            Settings.Current.MainWindow.Invoke(new Action(TemporaryWindow.FillWindow));
             Settings.Current.MainWindow.Invoke(Settings.Current.MainWindow.MDIParentInvoke, TemporaryWindow);
             _Window = TemporaryWindow;
             _PreloadComplete = true;
