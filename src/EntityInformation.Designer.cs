@@ -26,7 +26,7 @@ namespace APIchecker
 			this.labelTax = new System.Windows.Forms.Label();
 			this.labelStandingText = new System.Windows.Forms.Label();
 			this.labelStanding = new System.Windows.Forms.Label();
-			this.textDescription = new System.Windows.Forms.TextBox();
+			this.textDescription = new System.Windows.Forms.RichTextBox();
 			this.SuspendLayout();
 			// 
 			// labelName
@@ -127,10 +127,9 @@ namespace APIchecker
 			// textDescription
 			// 
 			this.textDescription.Location = new System.Drawing.Point(3, 133);
-			this.textDescription.Multiline = true;
 			this.textDescription.Name = "textDescription";
 			this.textDescription.ReadOnly = true;
-			this.textDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.textDescription.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Vertical;
 			this.textDescription.Size = new System.Drawing.Size(394, 160);
 			this.textDescription.TabIndex = 11;
 			// 
@@ -167,6 +166,6 @@ namespace APIchecker
 		private System.Windows.Forms.Label labelTax;
 		private System.Windows.Forms.Label labelStandingText;
 		private System.Windows.Forms.Label labelStanding;
-		private System.Windows.Forms.TextBox textDescription;
+		private System.Windows.Forms.RichTextBox textDescription;
 	}
 }

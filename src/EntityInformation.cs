@@ -1,7 +1,5 @@
 // Popup showing a corporation's sheet (EVE.Net CorporationSheet) and the project's standing of it.
 using System;
-using System.Net;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EVE.Net.Corporation;
 
@@ -46,7 +44,7 @@ namespace APIchecker
 			labelAlliance.Text = sheet.allianceID > 0 ? sheet.allianceName : "None";
 			labelMembers.Text = sheet.memberCount.ToString();
 			labelTax.Text = string.Format("{0} %", sheet.taxRate);
-			textDescription.Text = WebUtility.HtmlDecode(Regex.Replace(sheet.description.Replace("<br>", "\r\n"), "<[^>]*>", ""));
+			new MailParser(sheet.description).ToRichTextBox(textDescription, Settings.Current.KeepHTMLMarkup);
 
 			Standing standing = null;
 			if (Settings.Current.Project != null && Settings.Current.Project.Standings.TryGetValue(sheet.corporationID.ToString(), out standing))

@@ -163,7 +163,7 @@ namespace APIchecker
         }
 
         /// <summary>
-        ///  Duration in years, months and days; the detailed form adds hours and minutes
+        ///  Duration in years, months and days (every caller asks for the short form)
         /// </summary>
         public static string FormatTimeSpan(TimeSpan span, bool detailed)
         {
@@ -172,12 +172,7 @@ namespace APIchecker
             AddUnit(parts, span.Days / 365, "year");
             AddUnit(parts, span.Days % 365 / 30, "month");
             AddUnit(parts, span.Days % 365 % 30, "day");
-            if (detailed)
-            {
-                AddUnit(parts, span.Hours, "hour");
-                AddUnit(parts, span.Minutes, "minute");
-            }
-            if (parts.Count == 0) return detailed ? "less than a minute" : "less than a day";
+            if (parts.Count == 0) return "less than a day";
             return string.Join(", ", parts);
         }
 

@@ -38,8 +38,6 @@ namespace EVE.Net.Character
         {
             public long typeID;
             public int level;
-            public int skillpoints;
-            public bool published;
         }
 
         public class Implant
