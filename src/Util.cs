@@ -182,6 +182,17 @@ namespace APIchecker
         }
 
         /// <summary>
+        ///  Opens a file or an address with the system's default program: through xdg-open on Unix (Mono)
+        /// </summary>
+        public static void OpenWithDefaultProgram(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", target);
+            else
+                System.Diagnostics.Process.Start(target);
+        }
+
+        /// <summary>
         ///  Ctrl+A selects all rows, Ctrl+C copies the selected rows as tab-separated text
         /// </summary>
         public static void ListViewOnKeyDownHandler(object sender, KeyEventArgs e)

@@ -481,7 +481,7 @@ namespace APIchecker
 
         private void linkLocation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://evemaps.dotlan.net/system/" + this.linkLocation.Text);
+            Util.OpenWithDefaultProgram("http://evemaps.dotlan.net/system/" + this.linkLocation.Text);
         }
 
         protected override void Dispose(bool disposing)
@@ -1305,6 +1305,7 @@ namespace APIchecker
             this.linkLocation.Name = "linkLocation";
             this.linkLocation.Size = new System.Drawing.Size(0, 13);
             this.linkLocation.TabIndex = 58;
+            this.linkLocation.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLocation_LinkClicked);
             // 
             // labelShipName
             // 

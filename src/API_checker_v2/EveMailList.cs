@@ -122,7 +122,7 @@ namespace APIchecker
 			if (link.Scheme != Uri.UriSchemeHttp && link.Scheme != Uri.UriSchemeHttps
 				&& link.Scheme != Uri.UriSchemeFtp && link.Scheme != Uri.UriSchemeMailto)
 				return;
-			Process.Start(link.AbsoluteUri);
+			Util.OpenWithDefaultProgram(link.AbsoluteUri);
 		}
 
 		private void showOriginalMailToolStripMenuItem_Click(object sender, EventArgs e) 

@@ -353,7 +353,7 @@ using EVE.Net;
 			
 			private void showreadmeToolStripMenuItem_Click(object sender, EventArgs e)
 			{
-				System.Diagnostics.Process.Start("xdg-open", "readme.txt");
+				Util.OpenWithDefaultProgram("readme.txt");
 			}
 			
 			private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

@@ -249,7 +249,7 @@ namespace APIchecker
             Kill kill = itemclicked.Tag as Kill;
             if (kill.source.HasFlag(Kill.Source.EveKill) && !string.IsNullOrEmpty(kill.url))
             {
-                Process.Start("xdg-open", kill.url);
+                Util.OpenWithDefaultProgram(kill.url);
                 return;
             }
 
