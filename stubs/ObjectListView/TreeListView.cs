@@ -24,8 +24,8 @@ namespace BrightIdeasSoftware
       public Color AlternateRowBackColor { get; set; }
       public bool ShowImagesOnSubItems { get; set; }
 
-      // Kept only as values: this control always holds and draws its items itself.
-      public new bool OwnerDraw { get; set; }
+      // Kept only as a value: this control always holds its items itself. OwnerDraw is the ListView's own:
+      // with it, each row is drawn with what the columns' getters give at that time.
       public new bool VirtualMode { get; set; }
 
       public void SetObjects( IEnumerable objects )
@@ -56,13 +56,11 @@ namespace BrightIdeasSoftware
          for( int i = 0; i < this.Columns.Count; i++ )
          {
             OLVColumn column = this.Columns[i] as OLVColumn;
-            string text = column == null ? string.Empty : column.GetText( model );
             if( i > 0 )
             {
-               item.SubItems.Add( text );
+               item.SubItems.Add( string.Empty );
                continue;
             }
-            item.Text = ( this.CanExpand( model ) ? MarkerCollapsed : string.Empty ) + text;
             object image = column == null || column.ImageGetter == null ? null : column.ImageGetter( model );
             if( image is string )
             {
@@ -73,7 +71,41 @@ namespace BrightIdeasSoftware
                item.ImageIndex = (int)image;
             }
          }
+         this.SetTexts( item );
          return item;
+      }
+
+      private void SetTexts( ListViewItem item )
+      {
+         for( int i = 0; i < this.Columns.Count; i++ )
+         {
+            OLVColumn column = this.Columns[i] as OLVColumn;
+            string text = column == null ? string.Empty : column.GetText( item.Tag );
+            if( i == 0 && this.CanExpand( item.Tag ) )
+            {
+               text = ( this.expanded.Contains( item ) ? MarkerExpanded : MarkerCollapsed ) + text;
+            }
+            if( item.SubItems[i].Text != text )
+            {
+               item.SubItems[i].Text = text;
+            }
+         }
+      }
+
+      protected override void OnDrawColumnHeader( DrawListViewColumnHeaderEventArgs e )
+      {
+         e.DrawDefault = true;
+      }
+
+      protected override void OnDrawItem( DrawListViewItemEventArgs e )
+      {
+         this.SetTexts( e.Item );
+         e.DrawDefault = true;
+      }
+
+      protected override void OnDrawSubItem( DrawListViewSubItemEventArgs e )
+      {
+         e.DrawDefault = true;
       }
 
       private void SetExpanded( ListViewItem item, bool open )
@@ -105,7 +137,7 @@ namespace BrightIdeasSoftware
                this.Items.RemoveAt( index + 1 );
             }
          }
-         item.Text = ( open ? MarkerExpanded : MarkerCollapsed ) + item.Text.Substring( MarkerCollapsed.Length );
+         this.SetTexts( item );
          this.EndUpdate( );
       }
 

@@ -166,6 +166,7 @@ namespace APIchecker.Tests
             Assert.Equal(1, app.Ui(() => rows.Items.Count));
 
             var assets = L(w, "treeListAssets");
+            app.Ui(() => F<TabControl>(w, "tabResultView").SelectedTab = F<TabPage>(w, "tabAssets"));
             Expand(assets, 0, 1, 3);
             Assert.StartsWith("[-] Jita|[-] Jita IV - Moon 4 - Caldari Navy Assembly Plant|[+] Rifter|[-] Large Secure Container|Tritanium|Pyerite|", Rows(assets, 0));
             Assert.Equal("1200000|34", app.Ui(() => assets.Items[4].SubItems[1].Text + "|" + assets.Items[4].ImageKey));
@@ -173,6 +174,25 @@ namespace APIchecker.Tests
             var link = F<LinkLabel>(w, "linkAssetsRefresh");
             App.Wait(() => app.Ui(() => { Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])); return Texts(w, "labelAssetsAmount") == "12 (0 without price)"; }), 40);
             Assert.Equal("74,168,000.00", Texts(w, "labelAssetsTotal"));
+            app.Ui(() => assets.Invalidate()); // the tree, drawn again, shows the costs its getters give now
+            App.Wait(() => app.Ui(() => assets.Items[0].SubItems[2].Text) == "57,630,000.00 ISK");
+        }
+
+        [Fact]
+        public void AClosedResultOverviewNoLongerFollowsTheProjectsFitsAndSkillSets()
+        {
+            var ov = NewProject();
+            var w = Run(ov);
+            app.Ui(() => { F<TabControl>(w, "tabResultView").SelectedTab = F<TabPage>(w, "tabFittingSkills"); w.Close(); });
+            app.Ui(() => App.Click(F<PictureBox>(ov, "pictureAddFit")));
+            var fits = Hosted<FittingEntry>();
+            app.Ui(() => { F<TextBox>(fits, "textFitText").Text = "[Rifter, A]\nDamage Control II\n\n[Merlin, B]\nDamage Control II"; App.Click(F<Button>(fits.FindForm(), "buttonOK")); });
+            App.Wait(() => ov.Project.Fittings.Count == 2, 10);
+            app.Ui(() => App.Click(F<PictureBox>(ov, "pictureAddSkillSet")));
+            var set = Hosted<SkillSetEntry>();
+            app.Ui(() => { set.SetName = "Empty"; App.Click(F<Button>(set.FindForm(), "buttonOK")); });
+            Func<object, ListView> sets = o => L(F<SkillSetList>(o, "skillSetList"), "listSkillSet");
+            Assert.Equal("Empty 0", app.Ui(() => sets(ov).Items.Cast<ListViewItem>().Single().Text + " " + sets(w).Items.Count));
         }
 
         [Fact]

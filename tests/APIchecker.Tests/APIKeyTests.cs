@@ -219,6 +219,7 @@ namespace APIchecker.Tests
                 app.Ui(() => App.Click(App.Field<PictureBox>(po, "pictureDeleteAPI")));
                 Assert.Equal(App.Key2, po.Project.Keys.Single().KeyID);
                 Assert.Equal(App.Key2, Rows(app, po).Single()[0]);
+                Assert.False(app.Ui(() => run.Enabled));
             }
         }
 

@@ -10,6 +10,10 @@ namespace APIchecker
             {
                 components.Dispose();
             }
+            if (disposing && (_Fits != null))
+            {
+                _Fits.OnChange -= _Fits_OnChange;
+            }
             base.Dispose(disposing);
         }
 

@@ -214,6 +214,7 @@ namespace APIchecker
             }
 
             apiKeyList.ResumeLayout(true);
+            apiKeyList_ItemChecked(this, null);
         }
         #endregion
 

@@ -17,6 +17,10 @@ namespace APIchecker
          {
             components.Dispose( );
          }
+         if( disposing && (this._SkillSets != null) )
+         {
+            this._SkillSets.OnChange -= new Util.ParameterizedCallbackFunction( _SkillSets_OnChange );
+         }
          base.Dispose( disposing );
       }
 
