@@ -1,4 +1,3 @@
-// A project's EVE API key: what was recorded when it was added, its live key info and its characters.
 using System;
 using System.Collections;
 using System.Collections.Generic;

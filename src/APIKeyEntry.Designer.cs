@@ -1,4 +1,3 @@
-// Designer part of APIKeyEntry: text boxes for key ID and vCode, fetch button, key labels, character list.
 namespace APIchecker
 {
 	partial class APIKeyEntry

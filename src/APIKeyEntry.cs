@@ -1,4 +1,3 @@
-// Entry panel for an EVE API key (key ID + verification code): fetches the key and lists its characters.
 using System;
 using System.Drawing;
 using System.Threading;

@@ -1,4 +1,3 @@
-// About window of API checker: program name and version.
 using System.Reflection;
 using System.Windows.Forms;
 

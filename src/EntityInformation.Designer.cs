@@ -1,4 +1,3 @@
-// Designer part of EntityInformation: corporation name, CEO, alliance, members, tax rate, project standing and description.
 namespace APIchecker
 {
 	partial class EntityInformation
@@ -24,8 +23,6 @@ namespace APIchecker
 			this.labelMembers = new System.Windows.Forms.Label();
 			this.labelTaxText = new System.Windows.Forms.Label();
 			this.labelTax = new System.Windows.Forms.Label();
-			this.labelStandingText = new System.Windows.Forms.Label();
-			this.labelStanding = new System.Windows.Forms.Label();
 			this.textDescription = new System.Windows.Forms.RichTextBox();
 			this.SuspendLayout();
 			// 
@@ -106,24 +103,6 @@ namespace APIchecker
 			this.labelTax.Size = new System.Drawing.Size(0, 13);
 			this.labelTax.TabIndex = 8;
 			// 
-			// labelStandingText
-			// 
-			this.labelStandingText.AutoSize = true;
-			this.labelStandingText.Location = new System.Drawing.Point(3, 110);
-			this.labelStandingText.Name = "labelStandingText";
-			this.labelStandingText.Size = new System.Drawing.Size(102, 13);
-			this.labelStandingText.TabIndex = 9;
-			this.labelStandingText.Text = "Project standing:";
-			// 
-			// labelStanding
-			// 
-			this.labelStanding.AutoSize = true;
-			this.labelStanding.Location = new System.Drawing.Point(110, 110);
-			this.labelStanding.Name = "labelStanding";
-			this.labelStanding.Size = new System.Drawing.Size(24, 13);
-			this.labelStanding.TabIndex = 10;
-			this.labelStanding.Text = "None";
-			// 
 			// textDescription
 			// 
 			this.textDescription.Location = new System.Drawing.Point(3, 133);
@@ -146,8 +125,6 @@ namespace APIchecker
 			this.Controls.Add(this.labelMembers);
 			this.Controls.Add(this.labelTaxText);
 			this.Controls.Add(this.labelTax);
-			this.Controls.Add(this.labelStandingText);
-			this.Controls.Add(this.labelStanding);
 			this.Controls.Add(this.textDescription);
 			this.Name = "EntityInformation";
 			this.Size = new System.Drawing.Size(400, 296);
@@ -164,8 +141,6 @@ namespace APIchecker
 		private System.Windows.Forms.Label labelMembers;
 		private System.Windows.Forms.Label labelTaxText;
 		private System.Windows.Forms.Label labelTax;
-		private System.Windows.Forms.Label labelStandingText;
-		private System.Windows.Forms.Label labelStanding;
 		private System.Windows.Forms.RichTextBox textDescription;
 	}
 }

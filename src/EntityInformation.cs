@@ -1,4 +1,3 @@
-// Popup showing a corporation's sheet (EVE.Net CorporationSheet) and the project's standing of it.
 using System;
 using System.Windows.Forms;
 using EVE.Net.Corporation;
@@ -45,10 +44,6 @@ namespace APIchecker
 			labelMembers.Text = sheet.memberCount.ToString();
 			labelTax.Text = string.Format("{0} %", sheet.taxRate);
 			new MailParser(sheet.description).ToRichTextBox(textDescription, Settings.Current.KeepHTMLMarkup);
-
-			Standing standing = null;
-			if (Settings.Current.Project != null && Settings.Current.Project.Standings.TryGetValue(sheet.corporationID.ToString(), out standing))
-				labelStanding.Text = string.IsNullOrEmpty(standing.Notes) ? standing.EntityStanding.ToString() : string.Format("{0} ({1})", standing.EntityStanding, standing.Notes);
 		}
 	}
 }

@@ -1,4 +1,3 @@
-// JSON reader/writer: objects are Hashtable, arrays ArrayList, numbers double (invariant culture).
 using System;
 using System.Collections;
 using System.Globalization;

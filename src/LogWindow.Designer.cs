@@ -1,4 +1,3 @@
-// Designer part of the log window.
 namespace APIchecker
 {
     partial class LogWindow

@@ -1,4 +1,3 @@
-// Log window of API checker: MDI child that shows the log; closing it only hides it.
 using System;
 using System.Windows.Forms;
 

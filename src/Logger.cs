@@ -1,4 +1,3 @@
-// Program log of API checker: timestamped lines shown in the log window.
 using System;
 
 namespace APIchecker

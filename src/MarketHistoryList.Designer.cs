@@ -1,4 +1,3 @@
-// Designer part of MarketHistoryList: filter box and the transaction list.
 namespace APIchecker
 {
 	partial class MarketHistoryList

@@ -1,4 +1,3 @@
-// List of the market transactions of a wallet journal (the entries joined to a transaction), filtered by item or client.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-// Designer part of the pop-up box.
 namespace APIchecker
 {
     partial class PopUpBox

@@ -1,4 +1,3 @@
-// Pop-up box of API checker: modeless dialog that hosts an entry control above OK and Cancel buttons.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-// Quickstart window of API checker: the getting-started steps.
 using System.Windows.Forms;
 
 namespace APIchecker

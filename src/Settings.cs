@@ -1,4 +1,3 @@
-// Program settings of API checker, kept as JSON in "settings.js" in the working directory.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,7 +34,7 @@ namespace APIchecker
         public Color AwoxColor { get; set; }
 
         /// <summary>
-        ///  Defaults, then whatever valid values the settings file holds
+        ///  Defaults, then the values of the settings file
         /// </summary>
         public Settings(MainWindow window)
         {
@@ -58,35 +57,16 @@ namespace APIchecker
             }
             if (table == null) return;
 
-            if (table["RecentProjects"] is ArrayList)
-            {
-                foreach (object o in (ArrayList)table["RecentProjects"])
-                {
-                    if (o is string && !RecentProjects.Contains((string)o)) RecentProjects.Add((string)o);
-                }
-            }
-            OpenWindows = (Windows)ReadInt(table, "OpenWindows", (int)OpenWindows, 0, (int)Windows.Log);
-            LogType = (LogType)ReadInt(table, "LogType", (int)LogType.Basic, (int)LogType.Basic, (int)LogType.Full);
-            KeepHTMLMarkup = ReadBool(table, "KeepHTMLMarkup", KeepHTMLMarkup);
-            AutoSave = ReadBool(table, "AutoSave", AutoSave);
-            ClearCacheDays = ReadInt(table, "ClearCacheDays", ClearCacheDays, 1, 14);
-            KillboardCrawlMonths = ReadInt(table, "KillboardCrawlMonths", KillboardCrawlMonths, 1, 48);
-            MarketStatsDays = ReadInt(table, "MarketStatsDays", MarketStatsDays, 3, 100);
-            AwoxIgnorePods = ReadBool(table, "AwoxIgnorePods", AwoxIgnorePods);
-            AwoxColor = Color.FromArgb(ReadInt(table, "AwoxColor", AwoxColor.ToArgb(), int.MinValue, int.MaxValue));
-        }
-
-        private static int ReadInt(Hashtable table, string key, int fallback, int min, int max)
-        {
-            if (!(table[key] is double)) return fallback;
-            double value = (double)table[key];
-            if (value != Math.Floor(value) || value < min || value > max) return fallback;
-            return (int)value;
-        }
-
-        private static bool ReadBool(Hashtable table, string key, bool fallback)
-        {
-            return (table[key] is bool) ? (bool)table[key] : fallback;
+            foreach (object o in (ArrayList)table["RecentProjects"]) RecentProjects.Add((string)o);
+            OpenWindows = (Windows)(int)(double)table["OpenWindows"];
+            LogType = (LogType)(int)(double)table["LogType"];
+            KeepHTMLMarkup = (bool)table["KeepHTMLMarkup"];
+            AutoSave = (bool)table["AutoSave"];
+            ClearCacheDays = (int)(double)table["ClearCacheDays"];
+            KillboardCrawlMonths = (int)(double)table["KillboardCrawlMonths"];
+            MarketStatsDays = (int)(double)table["MarketStatsDays"];
+            AwoxIgnorePods = (bool)table["AwoxIgnorePods"];
+            AwoxColor = Color.FromArgb((int)(double)table["AwoxColor"]);
         }
 
         /// <summary>
@@ -112,14 +92,7 @@ namespace APIchecker
             table["MarketStatsDays"] = MarketStatsDays;
             table["AwoxIgnorePods"] = AwoxIgnorePods;
             table["AwoxColor"] = AwoxColor.ToArgb();
-            try
-            {
-                File.WriteAllText(FileName, JSON.JsonEncode(table));
-            }
-            catch (Exception e)
-            {
-                Logger.Log(LogType.Basic, "Could not save the settings: {0}", e.Message);
-            }
+            File.WriteAllText(FileName, JSON.JsonEncode(table));
         }
     }
 }

@@ -1,4 +1,3 @@
-// Designer part of SkillComparison: a two-column list (item, missing skills).
 namespace APIchecker
 {
 	partial class SkillComparison

@@ -1,4 +1,3 @@
-// List of a fitting's ship and modules, each marked green when the character has the required skills, red with the missing skills otherwise.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

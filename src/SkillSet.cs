@@ -1,4 +1,3 @@
-// A named set of skills with required levels (SkillSet of SkillSetItem), stored in the project file.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-// Designer part of SkillTree: the skill tree view and the level picker shown in edit mode.
 namespace APIchecker
 {
 	partial class SkillTree

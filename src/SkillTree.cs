@@ -1,4 +1,3 @@
-// Tree of the skill groups of data/SkillTree.js: edits a skill set, shows a set against a character, or a character's skills.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

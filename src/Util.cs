@@ -1,4 +1,3 @@
-// Shared helpers of API checker: callback delegates, list sorting and copying, EVE access-mask flags and display formatting.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-// Strongly typed access to Properties/Resources.resx (icons and service addresses of API checker), in the Visual Studio generated style.
 namespace APIchecker.Properties {
     using System;
     

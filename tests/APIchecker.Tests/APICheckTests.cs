@@ -40,15 +40,15 @@ namespace APIchecker.Tests
             return ov;
         }
 
-        // Ticks the keys, presses "Run API check" (or 'start'), waits for the new result overview and the job's end
-        ParsingResultOverviewWindow Run(ProjectOverview ov, Action start = null)
+        // Ticks the keys, presses "Run API check", waits for the new result overview and the job's end
+        ParsingResultOverviewWindow Run(ProjectOverview ov)
         {
             var old = app.Find<ParsingResultOverviewWindow>();
-            app.Ui(start ?? (() =>
+            app.Ui(() =>
             {
                 foreach (ListViewItem i in F<APIKeyList>(ov, "apiKeyList").Items) i.Checked = true;
                 App.Click(F<Button>(ov, "buttonStart"));
-            }));
+            });
             ParsingResultOverviewWindow w = null;
             App.Wait(() => (w = app.Find<ParsingResultOverviewWindow>()) != old && w != null && app.Ui(() => F<Button>(w, "buttonSocial").Enabled) && Job.Current == null, 90);
             return w;
@@ -250,24 +250,6 @@ namespace APIchecker.Tests
             aria = ov.Project.Keys[0].CharInfoList[0];
             Assert.Equal("Success Success NotRan 13", string.Join(" ", aria.ScanResults[Scan.Mail], aria.ScanResults[Scan.KillsEveKill], aria.ScanResults[Scan.KillsAPI], aria.MailList.Count));
             Assert.Equal(new[] { "56000101", "56000102", "56000110" }, aria.KillList.Keys.OrderBy(k => k));
-        }
-
-        [Fact]
-        public void CheckOfImportedTemporaryKeysCompletes()
-        {
-            app.Ui(() => F<ToolStripMenuItem>(app.Main, "newToolStripMenuItem").PerformClick());
-            var ov = app.Find<ProjectOverview>();
-            app.Ui(() => App.Click(F<PictureBox>(ov, "pictureImportAPI")));
-            var entry = Hosted<APIKeyMassEntry>();
-            Run(ov, () =>
-            {
-                F<TextBox>(entry, "textKeys").Text = App.Key1 + " " + App.VCode1 + "\n" + App.Key2 + " " + App.VCode2;
-                entry.ImportKeys = false;
-                entry.RunCheck = true;
-                app.Find<PopUpBox>().ForceAccept();
-            });
-            Assert.Empty(ov.Project.Keys);
-            Assert.Equal(3, ov.Project.TemporaryKeys.Sum(k => k.CharInfoList.Count(c => c.PreloadComplete)));
         }
     }
 }

@@ -272,6 +272,7 @@ namespace APIchecker.Tests
                 APIKey key = po.Project.TemporaryKeys.Single();
                 Assert.Single(key.CharInfoList);
                 App.Wait(() => Job.Current == null, 60);
+                Assert.True(key.CharInfoList.Single().PreloadComplete);
             }
         }
     }

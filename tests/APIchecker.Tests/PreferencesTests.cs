@@ -76,27 +76,6 @@ namespace APIchecker.Tests
         }
 
         [Fact]
-        public void SettingsFileKeepsValidValuesAndFallsBackOnBadOnes()
-        {
-            string file = Path.Combine(App.Folder, Settings.FileName);
-            File.WriteAllText(file, "{\"RecentProjects\":[\"a.apf\",\"a.apf\",3,\"b.apf\"],\"LogType\":5,\"KeepHTMLMarkup\":\"yes\"," +
-                "\"AutoSave\":true,\"ClearCacheDays\":2.5,\"KillboardCrawlMonths\":49,\"MarketStatsDays\":2,\"AwoxIgnorePods\":true,\"OpenWindows\":8}");
-            using (var app = new App(true))
-            {
-                var s = Settings.Current;
-                Assert.Equal(new[] { "a.apf", "b.apf" }, s.RecentProjects);
-                Assert.Equal(new object[] { LogType.Basic, false, true, 1, 6, 3, true, Settings.Windows.Log },
-                    new object[] { s.LogType, s.KeepHTMLMarkup, s.AutoSave, s.ClearCacheDays, s.KillboardCrawlMonths, s.MarketStatsDays, s.AwoxIgnorePods, s.OpenWindows });
-            }
-            File.WriteAllText(file, "{not json");
-            using (var app = new App(true))
-            {
-                Assert.Equal(new object[] { LogType.Basic, false, 1, 6, 3, Settings.Windows.Log }, new object[] { Settings.Current.LogType,
-                    Settings.Current.AutoSave, Settings.Current.ClearCacheDays, Settings.Current.KillboardCrawlMonths, Settings.Current.MarketStatsDays, Settings.Current.OpenWindows });
-            }
-        }
-
-        [Fact]
         public void WindowLogShowsAndHidesItAndClosingItHidesItAndIsRemembered()
         {
             using (var app = new App())
