@@ -47,14 +47,7 @@ namespace APIchecker
             MarketStatsDays = 3;
             AwoxColor = Color.LightSalmon;
 
-            Hashtable table = null;
-            try
-            {
-                if (File.Exists(FileName)) table = JSON.JsonDecode(File.ReadAllText(FileName)) as Hashtable;
-            }
-            catch (Exception)
-            {
-            }
+            Hashtable table = File.Exists(FileName) ? JSON.JsonDecode(File.ReadAllText(FileName)) as Hashtable : null;
             if (table == null) return;
 
             foreach (object o in (ArrayList)table["RecentProjects"]) RecentProjects.Add((string)o);
