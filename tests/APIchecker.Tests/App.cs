@@ -57,6 +57,12 @@ namespace APIchecker.Tests
         public static readonly string Folder = Path.GetDirectoryName(typeof(App).Assembly.Location);
         public MainWindow Main;
 
+        // Mono's X input method support can crash the test host under Xvfb (XFilterEvent); the README's start does the same
+        static App()
+        {
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
+
         // A fresh program, started as a user starts it, in the folder that holds data/ and Images/
         public App() : this(false)
         {
