@@ -95,10 +95,11 @@ namespace APIchecker {
 			if(!String.IsNullOrEmpty(filename)) Filename = filename;
 
 			if(String.IsNullOrEmpty(Filename)) {
-				var saveFileDialog = new SaveFileDialog();
-				saveFileDialog.Filter = APIchecker.ProjectFile.FileDialogFilter;
-				if(saveFileDialog.ShowDialog() == DialogResult.OK) Filename = saveFileDialog.FileName;
-				else return false;
+				using(var saveFileDialog = new SaveFileDialog()) {
+					saveFileDialog.Filter = APIchecker.ProjectFile.FileDialogFilter;
+					if(saveFileDialog.ShowDialog() == DialogResult.OK) Filename = saveFileDialog.FileName;
+					else return false;
+				}
 			}
 
 			Hashtable projectFile = new Hashtable();
@@ -124,7 +125,9 @@ namespace APIchecker {
 
 			string filedata = JSON.JsonEncode(projectFile);
 			if(filedata == null) return false;
-			System.IO.File.WriteAllText(Filename, filedata);
+			try {
+				System.IO.File.WriteAllText(Filename, filedata);
+			} catch (Exception) { return false; }
 
 			Settings.Current.AddRecentProject(Filename);
 

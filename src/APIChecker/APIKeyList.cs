@@ -107,13 +107,13 @@ namespace APIchecker {
       if (!(ke.Tag is APIKey)) return;
       APIKey ka = ke.Tag as APIKey;
 
-      APIs.Remove(ka, false);
       foreach (APIKey other in APIs) {
-        if (((APIObject)ke.API).keyID == other.KeyID) {
+        if (other != ka && ((APIObject)ke.API).keyID == other.KeyID) {
           MessageBox.Show("This API key is already in the list.");
           return;
         }
       }
+      APIs.Remove(ka, false);
       APIKey k = new APIKey();
       k.ReadFromAPI(ke.API, true);
 

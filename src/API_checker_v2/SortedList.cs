@@ -42,7 +42,8 @@ namespace APIchecker
 
 		public new void Remove(T item, bool hide = false)
 		{
-			base.Remove(item);
+			if (!base.Remove(item))
+				return;
 			if (hide)
 				return;
 

@@ -187,15 +187,16 @@ namespace APIchecker.Tests
                 Assert.True(key.Valid);
                 Assert.Equal("Lyra Castell", Rows(app, po)[0][2]);
 
-                // a key whose fixed form is already in the list
+                // a key whose fixed form is already in the list stays as it was
                 OK(app, Import(app, po, App.Key2 + " badcode", true, false));
+                APIKey bad = po.Project.Keys[1];
                 ContextMenu(app, po, "showDetailsToolStripMenuItem", 1);
                 entry = Opened<APIKeyEntry>(app);
                 Fetch(app, entry, App.Key2, App.VCode2);
                 app.Main.BeginInvoke(new Action(() => App.Click(App.Field<Button>(entry.FindForm(), "buttonOK"))));
                 Assert.Equal("This API key is already in the list.", app.Answer(DialogResult.OK));
-                App.Wait(() => po.Project.Keys.Count == 1);
-                Assert.Same(key, po.Project.Keys.Single());
+                Assert.Equal(new[] { key, bad }, po.Project.Keys);
+                Assert.Equal(new[] { "Lyra Castell", "" }, Rows(app, po).Select(r => r[2]));
             }
         }
 
@@ -232,6 +233,10 @@ namespace APIchecker.Tests
                 APIKeyMassEntry entry = Import(app, po, "", true, false);
                 OK(app, entry);
                 Assert.True(app.Ui(() => entry.FindForm().Visible));
+                app.Ui(() => App.Field<TextBox>(entry, "textKeys").Text = "lonely\nsingle");
+                OK(app, entry);
+                Assert.True(app.Ui(() => entry.FindForm().Visible));
+                app.Ui(() => App.Field<TextBox>(entry, "textKeys").Text = "");
                 app.Ui(() => App.Field<TextBox>(entry, "textFile").Text = "/nonexistent/keys.txt");
                 OK(app, entry);
                 Assert.True(app.Ui(() => entry.FindForm().Visible));

@@ -44,7 +44,7 @@ namespace APIchecker.Tests
         static Action Recent(App app, string path) => // File > Recent projects > path
             () => RecentItems(app).First(i => i.Text == path).PerformClick();
 
-        // Types the file name into Mono's file dialog and presses Save/Open
+        // Types the file name into Mono's file dialog and presses Save/Open; no path: presses Cancel
         static void FillFileDialog(App app, string path)
         {
             Form form = null;
@@ -53,9 +53,20 @@ namespace APIchecker.Tests
             Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
             form.BeginInvoke(new Action(() =>
             {
-                ((ComboBox)field("fileNameComboBox")).Text = path;
-                ((Button)field("openSaveButton")).PerformClick();
+                if (path == null) ((Button)field("cancelButton")).PerformClick();
+                else
+                {
+                    ((ComboBox)field("fileNameComboBox")).Text = path;
+                    ((Button)field("openSaveButton")).PerformClick();
+                }
             }));
+        }
+
+        // Waits until the file dialog is closed and the handler that opened it has gone on
+        static void DialogClosed(App app)
+        {
+            App.Wait(() => app.Ui(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "DialogForm" && f.Visible)));
+            System.Threading.Thread.Sleep(500);
         }
 
         string NewSavedProject(App app, string name)
@@ -202,6 +213,52 @@ namespace APIchecker.Tests
                 Assert.Equal("Tackle: Afterburner 3, Navigation 4", skills.Name + ": " + string.Join(", ", skills.Skills.Select(s => s.Skill.Name + " " + s.Level).OrderBy(s => s)));
 
                 Assert.Equal(ScanSettings.All & ~ScanSettings.Mail & ~ScanSettings.Assets, app.Ui(() => opened.SelectedScanSettings()));
+            }
+        }
+
+        [Fact]
+        public void AFailedOrCancelledSaveKeepsTheProjectOpen()
+        {
+            using (var app = new App())
+            {
+                string locked = NewSavedProject(app, "locked.apf");
+                File.Delete(locked);
+                Directory.CreateDirectory(locked); // the project's file can't be written
+                try
+                {
+                    ProjectOverview overview = Overview(app);
+                    ProjectFile project = overview.Project;
+                    app.Main.BeginInvoke(new Action(overview.Close));
+                    Assert.Equal("An error occured while trying to save project Untitled.", app.Answer(DialogResult.OK));
+                    FillFileDialog(app, null);
+                    DialogClosed(app);
+                    Assert.Same(project, Settings.Current.Project);
+                    Assert.False(overview.IsDisposed);
+
+                    BeginMenu(app, "newToolStripMenuItem");
+                    FillFileDialog(app, null);
+                    DialogClosed(app);
+                    Assert.Same(project, Settings.Current.Project);
+                    Assert.Same(overview, Overview(app));
+
+                    BeginMenu(app, "saveAsToolStripMenuItem");
+                    FillFileDialog(app, Path.Combine(dir, prefix, "missing.apf"));
+                    Assert.Equal("An error occured while trying to save project Untitled.", app.Answer(DialogResult.OK));
+                    FillFileDialog(app, null);
+                    DialogClosed(app);
+                    Assert.Same(project, Settings.Current.Project);
+
+                    string moved = ProjectPath("moved.apf");
+                    BeginMenu(app, "saveToolStripMenuItem");
+                    Assert.Equal("An error occured while trying to save project Untitled.", app.Answer(DialogResult.OK));
+                    FillFileDialog(app, moved);
+                    App.Wait(() => File.Exists(moved));
+                    Assert.Equal(moved, project.Filename);
+                }
+                finally
+                {
+                    Directory.Delete(locked);
+                }
             }
         }
 

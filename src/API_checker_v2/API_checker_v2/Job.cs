@@ -84,15 +84,14 @@ namespace APIchecker
 
             Current._TakenSteps++;
 
-            if (Settings.Current.MainWindow == null) return;
-
-            if (Settings.Current.MainWindow.InvokeRequired)
+            if (Settings.Current.MainWindow != null && Settings.Current.MainWindow.InvokeRequired)
             {
-                Settings.Current.MainWindow.Invoke(
+                // not Invoke: the UI thread may be waiting for this lock
+                Settings.Current.MainWindow.BeginInvoke(
                     Settings.Current.MainWindow.ProgressBarStep,
                     msg);
             }
-            else
+            else if (Settings.Current.MainWindow != null)
             {
                 Settings.Current.MainWindow.ProgressBarStep(msg);
             }

@@ -463,6 +463,7 @@ namespace APIchecker
             if (this.MdiParent is MainWindow)
             {
                 (this.MdiParent as MainWindow).SaveProject(true, false);
+                e.Cancel = Settings.Current.Project != null; // the user cancelled saving it
             }
         }
 
@@ -520,13 +521,13 @@ namespace APIchecker
             // Create new checks
             foreach (APIKey k in keys)
             {
-                if (k.CharInfoList.Count != 0 && k.CharInfoList.Count == k.Characters.Count)
+                if (k.CharInfoList.Count != 0)
                 {
                     // Keys already checked with the same scan settings are skipped
-                    if (k.CharInfoList.First().ScanParameters == tempScanSettings)
+                    if (k.CharInfoList.Count == k.Characters.Count && k.CharInfoList.First().ScanParameters == tempScanSettings)
                         continue;
 
-                    // If the users added new scan settings
+                    // If the users added new scan settings or the key's characters changed
                     // we need to discard the old checks
                     k.CharInfoList.Clear();
                 }

@@ -104,6 +104,10 @@ using EVE.Net;
 			public void OpenProject(String filename)
 			{
 				this.SaveProject(true);
+				if (Settings.Current.Project != null)
+				{
+					return;	//The user cancelled saving the open project
+				}
 
 				//Make a new project
 				Settings.Current.Project = new ProjectFile();		
@@ -166,7 +170,8 @@ using EVE.Net;
 						if (!Settings.Current.Project.WriteFile(null))
 						{
 							MessageBox.Show("An error occured while trying to save project " + Settings.Current.Project.Name + ".");
-							this.SaveProject(removeobject, false);
+							this.SaveProject(removeobject, true);
+							return;
 						}
 						Logger.Log(LogType.Basic, "Saved project '{0}' to file '{1}'.", Settings.Current.Project.Name, Settings.Current.Project.Filename);
 						
@@ -180,18 +185,26 @@ using EVE.Net;
 					}
 					else
 					{
-						SaveFileDialog Window = new SaveFileDialog();
-						Window.Filter = ProjectFile.FileDialogFilter;
-						Window.FileName = Settings.Current.Project.Filename;
-
-						if (Window.ShowDialog() == DialogResult.OK)
+						using (SaveFileDialog Window = new SaveFileDialog())
 						{
-							if (!Settings.Current.Project.WriteFile(Window.FileName))
+							Window.Filter = ProjectFile.FileDialogFilter;
+							Window.FileName = Settings.Current.Project.Filename;
+
+							if (Window.ShowDialog() == DialogResult.OK)
 							{
-								MessageBox.Show("An error occured while trying to save project " + Settings.Current.Project.Name + ".");
-								this.SaveProject(removeobject, false);
+								if (!Settings.Current.Project.WriteFile(Window.FileName))
+								{
+									MessageBox.Show("An error occured while trying to save project " + Settings.Current.Project.Name + ".");
+									this.SaveProject(removeobject, true);
+									return;
+								}
+								Logger.Log(LogType.Basic, "Saved project '{0}' to file '{1}'.", Settings.Current.Project.Name, Settings.Current.Project.Filename);
 							}
-							Logger.Log(LogType.Basic, "Saved project '{0}' to file '{1}'.", Settings.Current.Project.Name, Settings.Current.Project.Filename);
+							else
+							{
+								//Cancelled: the project stays open
+								return;
+							}
 						}
 					}
 
@@ -285,6 +298,10 @@ using EVE.Net;
 			private void newToolStripMenuItem_Click(object sender, EventArgs e)
 			{
 				this.SaveProject(true, true);
+				if (Settings.Current.Project != null)
+				{
+					return;
+				}
 				this.OpenProject(null);
 			}
 			
@@ -316,6 +333,10 @@ using EVE.Net;
 				}
 
 				this.SaveProject(true, true);
+				if (Settings.Current.Project != null)
+				{
+					return;
+				}
 				this.OpenProject(Window.FileName);
 			}
 			
@@ -324,6 +345,10 @@ using EVE.Net;
 			{
 				//End the application
 				this.SaveProject(true, true);
+				if (Settings.Current.Project != null)
+				{
+					return;
+				}
 				Application.Exit();
 			}
 			
@@ -415,6 +440,11 @@ using EVE.Net;
 			{
 				//On main window close, save the file and shut down completely. Save settings.
 				this.SaveProject(true, false);
+				if (Settings.Current.Project != null)
+				{
+					e.Cancel = true;	//The user cancelled saving the project
+					return;
+				}
 				Settings.Current.Save();
 				try
 				{

@@ -26,7 +26,11 @@ namespace APIchecker
       }
       public new void Remove( T key, bool hide = false )
       {
-         U item = base[key];
+         U item;
+         if( !base.TryGetValue( key, out item ) )
+         {
+            return;
+         }
          base.Remove( key );
 
          if( hide == true )

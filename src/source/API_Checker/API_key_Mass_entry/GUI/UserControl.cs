@@ -153,7 +153,7 @@ namespace APIchecker
           this.Keys.Add(apiKey);
         }
       }
-      return true;
+      return this.Keys.Count > 0;
     }
   }
 }
