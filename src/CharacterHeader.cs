@@ -87,6 +87,8 @@ namespace APIchecker
 
         private void showdetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (CharInfo == null)
+                return;
             var box = new EntityInformation(CharInfo.corporationID.ToString(), CharInfo.corporation);
             box.Box.Show();
         }

@@ -40,8 +40,8 @@ namespace APIchecker
 					if (tr == null || !Matches(tr.typeName) && !Matches(tr.clientName))
 						continue;
 
-					ListViewItem lvi = new ListViewItem(entry.Entry.date.ToString("G"));
-					lvi.SubItems.Add(entry.Entry.amount < 0 ? "Buy" : "Sell");
+					ListViewItem lvi = new ListViewItem(tr.transactionDateTime.ToString("G"));
+					lvi.SubItems.Add(tr.transactionType == "buy" ? "Buy" : "Sell");
 					lvi.SubItems.Add(tr.typeName);
 					lvi.SubItems.Add(tr.quantity.ToString());
 					lvi.SubItems.Add(Util.FormatNumber(tr.price));

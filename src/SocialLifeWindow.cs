@@ -22,6 +22,10 @@ namespace APIchecker
         ///  Last contact that was selected
         /// </summary>
         public Contact LastContact;
+        /// <summary>
+        ///  Font of the "Alliances" and "Corporations" nodes, made once
+        /// </summary>
+        private Font HeaderFont;
 
         /// <summary>
         ///  Constructor, just calls initializecomponents and zeroes out some things
@@ -164,8 +168,10 @@ namespace APIchecker
                 }
             }
 
+            if (HeaderFont == null)
+                HeaderFont = new Font(treeSelectName.Font, FontStyle.Italic);
             if (sortAlliance.Count > 0)
-                treeSelectName.Nodes.Add("Alliances").NodeFont = new Font(treeSelectName.Font, FontStyle.Italic);
+                treeSelectName.Nodes.Add("Alliances").NodeFont = HeaderFont;
             foreach (KeyValuePair<string, SortedList<string, SortedList<string, Contact>>> kvpAlliance in sortAlliance)
             {
                 TreeNode tn = new TreeNode();
@@ -193,7 +199,7 @@ namespace APIchecker
             }
 
             if (sortCorp.Count > 0)
-                treeSelectName.Nodes.Add("Corporations").NodeFont = new Font(treeSelectName.Font, FontStyle.Italic);
+                treeSelectName.Nodes.Add("Corporations").NodeFont = HeaderFont;
             foreach (KeyValuePair<string, SortedList<string, Contact>> kvp in sortCorp)
             {
                 TreeNode tn = new TreeNode(kvp.Key + " (" + kvp.Value.Count + ")");
@@ -330,13 +336,14 @@ namespace APIchecker
                 {
                     if (tnCorp.Nodes.Count > 0) // Corporations
                     {
+                        bool significant = false; // this corporation's own contacts
                         foreach (TreeNode tnContact in tnCorp.Nodes)
                             if (tnContact.ImageKey != "neutral" || tnContact.ForeColor != System.Drawing.Color.Black)
                             {
-                                interesting = true;
+                                significant = true;
                                 break;
                             }
-                        if (interesting || tnCorp.ImageKey != "neutral" || tnCorp.ForeColor != System.Drawing.Color.Black)
+                        if (significant || tnCorp.ImageKey != "neutral" || tnCorp.ForeColor != System.Drawing.Color.Black)
                         {
                             tnCorp.Expand();
                             interesting = true;

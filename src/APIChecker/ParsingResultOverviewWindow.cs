@@ -401,7 +401,7 @@ namespace APIchecker
             this.notificationList.FillControl(LastCharacter.NoticeList);
             this.walletHistoryList.WalletList = LastCharacter.WalletList;
             this.walletHistoryList.PopulateWalletList();
-            this.marketHistoryList.TransactionList = LastCharacter.WalletList;
+            this.marketHistoryList.TransactionList = new List<WalletTransactions.Transaction>(LastCharacter.TransactionList.Values).ConvertAll(t => new WalletEntry(null, t));
             this.marketHistoryList.PopulateWalletList();
             this.contractHistoryList.FillControl(LastCharacter.ContractList);
             this.killHistoryList.FillControl(LastCharacter.KillList);

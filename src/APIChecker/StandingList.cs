@@ -242,6 +242,10 @@ namespace APIchecker
 				{
 					components.Dispose();
 				}
+				if (_Standings != null)
+				{
+					_Standings.OnChange -= new Util.ParameterizedCallbackFunction(this.Standings_OnChange);
+				}
 			}
 			base.Dispose(disposing);
 		}

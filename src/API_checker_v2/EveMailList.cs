@@ -12,6 +12,8 @@ namespace APIchecker
 	{
 		Dictionary<MailMessages.Message, MailBodies.Message> MailList;
 		CharacterInformation CharInfo;
+		static readonly Font TitleFont = new Font(FontFamily.GenericSansSerif, 16);
+		static readonly Font TextFont = new Font(FontFamily.GenericSansSerif, 8.25f);
 
 		public EveMailList() {
 			InitializeComponent();
@@ -101,16 +103,16 @@ namespace APIchecker
 			richText.ResetText();
 			richText.Text = lvi.SubItems[3].Text + "\n";
 			richText.SelectAll();
-			richText.SelectionFont = new Font(FontFamily.GenericSansSerif, 16);
+			richText.SelectionFont = TitleFont;
 			richText.DeselectAll();
-			richText.SelectionFont = new Font(FontFamily.GenericSansSerif, 8.25f);
+			richText.SelectionFont = TextFont;
 			richText.AppendText(string.Format("From: {0}\nSent: {1}\nTo: {2}\n\n", lvi.SubItems[1].Text, lvi.SubItems[4].Text, lvi.SubItems[2].Text));
 
 			if (KVP.Value.content == null) {
 				MessageBox.Show("Debug time.");
 			}
 
-			MailParser parser = new MailParser(KVP.Value.content);
+			MailParser parser = new MailParser(KVP.Value.content ?? "");
 			parser.ToRichTextBox(richText, Settings.Current.KeepHTMLMarkup);
 		}
 
@@ -139,14 +141,14 @@ namespace APIchecker
 			richText.ResetText();
 			richText.Text = lvi.SubItems[3].Text + "\n";
 			richText.SelectAll();
-			richText.SelectionFont = new Font(FontFamily.GenericSansSerif, 16);
+			richText.SelectionFont = TitleFont;
 			richText.DeselectAll();
-			richText.SelectionFont = new Font(FontFamily.GenericSansSerif, 8.25f);
+			richText.SelectionFont = TextFont;
 			richText.AppendText(string.Format("From: {0}\nSent: {1}\nTo: {2}\n\n", lvi.SubItems[1].Text, lvi.SubItems[4].Text, lvi.SubItems[2].Text));
-			string content = KVP.Value.content;
-			content = content.Replace("&amp;", "&");
+			string content = KVP.Value.content ?? "";
 			content = content.Replace("&lt;", "<");
 			content = content.Replace("&gt;", ">");
+			content = content.Replace("&amp;", "&"); // last, so that an escaped entity stays as written
 			content = content.Replace("<br>", "\n");
 			richText.AppendText(content);
 		}

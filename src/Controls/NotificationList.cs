@@ -11,6 +11,8 @@ namespace APIchecker {
     public class NotificationList : UserControl {
         private Util.ListViewItemComparer listNotificationsComparer;
         private Dictionary<Notice, EVE.Net.Character.NotificationTexts.Notice> NoticeList;
+        private static readonly System.Drawing.Font TitleFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 16);
+        private static readonly System.Drawing.Font TextFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8.25f);
 
         private System.ComponentModel.IContainer components;
         private ColumnHeader columnRead;
@@ -77,9 +79,9 @@ namespace APIchecker {
                 richText.Text = "Unknown notification ID: " + noticePair.Key.typeID.ToString() + "\n";
 
             richText.SelectAll();
-            richText.SelectionFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 16);
+            richText.SelectionFont = TitleFont;
             richText.DeselectAll();
-            richText.SelectionFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8.25f);
+            richText.SelectionFont = TextFont;
 
             richText.AppendText(String.Format("Sent: {0}\n\n", noticePair.Key.sentDate));
 
@@ -96,21 +98,22 @@ namespace APIchecker {
             if (content.content.Length <= 0)
                 return content.content;
 
-            Regex regex = new Regex("([a-zA-Z]+): (.+)");
+            Regex regex = new Regex("^([a-zA-Z]+): (.+)"); // keys start the line, continued text is indented
             Dictionary<string, string> keyValuePairs = new Dictionary<string,string>();
 
             string[] arrLines = content.content.Split('\n');
             foreach (string strLine in arrLines) {
-                Match m = regex.Match(strLine.Trim());
+                Match m = regex.Match(strLine.TrimEnd());
                 if (!m.Success) {
-                    if (header.typeID == 16 && keyValuePairs.ContainsKey("applicationText"))
+                    if (keyValuePairs.ContainsKey("applicationText"))
                         keyValuePairs["applicationText"] += "\n" + strLine.Trim();
 
                     continue;
                 }
                 
                 if (m.Groups[2].Value == "null") {
-                    keyValuePairs.Add(m.Groups[1].Value, "0");
+                    if (!keyValuePairs.ContainsKey(m.Groups[1].Value))
+                        keyValuePairs.Add(m.Groups[1].Value, "0");
                     continue;
                 }
 

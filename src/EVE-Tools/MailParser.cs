@@ -2,6 +2,7 @@ namespace APIchecker
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -13,9 +14,9 @@ namespace APIchecker
 
         public MailParser(string str)
         {
-            str = str.Replace("&amp;", "&");
             str = str.Replace("&lt;", "<");
             str = str.Replace("&gt;", ">");
+            str = str.Replace("&amp;", "&"); // last, so that an escaped entity stays as written
             str = str.Replace("<br>", "\n");
 
             this.Output = new RecursiveStringHolder(null, null, null);
@@ -37,6 +38,9 @@ namespace APIchecker
             public string[] Flags;
 
             public MailParser.RecursiveStringHolder Parent;
+
+            // Where this tag's text starts and ends in the rich text box
+            private int Start, End;
 
             public List<object> Children;
 
@@ -113,7 +117,7 @@ namespace APIchecker
                 if (richbox == null)
                     return;
 
-                int frombeginning = richbox.TextLength - 1;
+                int frombeginning = richbox.TextLength;
                 if (frombeginning < 0)
                     frombeginning = 0;
 
@@ -129,33 +133,44 @@ namespace APIchecker
                     }
                 }
 
+                Start = frombeginning;
+                End = richbox.TextLength;
+
                 if (string.IsNullOrEmpty(Tag))
                     return;
 
-                richbox.Select(frombeginning, richbox.TextLength - frombeginning);
+                // This tag, then the tags inside it: an inner tag's color and size win
+                List<RecursiveStringHolder> holders = new List<RecursiveStringHolder>() { this };
+                for (int i = 0; i < holders.Count; i++)
+                    holders.AddRange(holders[i].Children.OfType<RecursiveStringHolder>());
 
-                if (Tag == "font" && keepmarkup)
+                foreach (RecursiveStringHolder holder in holders)
                 {
-                    foreach (string flag in Flags)
+                    richbox.Select(holder.Start, holder.End - holder.Start);
+
+                    if (holder.Tag == "font" && keepmarkup)
                     {
-                        string attributeValue = "", attributeName = "";
-
-                        int pos = flag.IndexOf("=");
-
-                        if (pos != -1)
+                        foreach (string flag in holder.Flags)
                         {
-                            attributeName = flag.Substring(0, pos).ToLower();
-                            attributeValue = flag.Remove(0, pos + 1);
-                            attributeValue = attributeValue.Trim("\"".ToCharArray());
-                        }
+                            string attributeValue = "", attributeName = "";
 
-                        if (attributeName == "color")
-                        {
-                            richbox.SelectionColor = ColorTranslator.FromHtml(attributeValue);
-                        }
-                        else if (attributeName == "size")
-                        {
-                            richbox.SelectionFont = new Font(FontFamily.GenericSansSerif, (float)Convert.ToDecimal(attributeValue));
+                            int pos = flag.IndexOf("=");
+
+                            if (pos != -1)
+                            {
+                                attributeName = flag.Substring(0, pos).ToLower();
+                                attributeValue = flag.Remove(0, pos + 1);
+                                attributeValue = attributeValue.Trim("\"".ToCharArray());
+                            }
+
+                            if (attributeName == "color")
+                            {
+                                richbox.SelectionColor = ColorTranslator.FromHtml(attributeValue);
+                            }
+                            else if (attributeName == "size")
+                            {
+                                richbox.SelectionFont = new Font(FontFamily.GenericSansSerif, (float)Convert.ToDecimal(attributeValue));
+                            }
                         }
                     }
                 }

@@ -124,7 +124,13 @@ namespace APIchecker.Tests
             var clones = L(w, "treeJumpclones");
             Expand(clones, 1);
             Assert.StartsWith("[+] Current clone|[-] Jita snakes (Jita IV - Moon 4 - Caldari Navy Assembly Plant)|High-grade Snake Alpha", Rows(clones, 0));
-            Assert.Contains("|Insurance paid: 412,500.00|", Rows(L(F<NotificationList>(w, "notificationList"), "listNotifications"), 3));
+            var notices = F<NotificationList>(w, "notificationList");
+            Assert.Contains("|Insurance paid: 412,500.00|", Rows(L(notices, "listNotifications"), 3));
+            Assert.Equal(11, app.Ui(() => L(notices, "listNotifications").Items.Count));
+            Pick(w, "tabNotifications", notices, "listNotifications", 2, "New corp member application", null);
+            string application = app.Ui(() => F<RichTextBox>(notices, "richText").Text);
+            Assert.Contains("Tamsin Reyes has put in an application to join Meridian Forge Industries.", application);
+            Assert.Contains("small gangs. Ships: Rifters and Thrashers.", application); // a continued line with a colon
             Func<string> marks = () => app.Ui(() => L(F<FittingList>(w, "fittingList"), "listFits").Items[0].ImageKey + L(F<SkillSetList>(w, "skillSetList"), "listSkillSet").Items[0].ImageKey);
             Assert.Equal("ticktick", marks());
 
@@ -152,6 +158,12 @@ namespace APIchecker.Tests
             Assert.NotEqual(red, color());
             app.Ui(() => F<ToolStripMenuItem>(mails, "allowHTMLMarkupToolStripMenuItem").PerformClick());
             Assert.Equal(red, color());
+            Pick(w, "tabMail", mails, "listMail", 3, "Alliance fleet Sunday", null); // a red font inside a grey one
+            Assert.Equal(red, app.Ui(() => { text.Select(text.Text.IndexOf("Rens"), 4); return text.SelectionColor.ToArgb(); }));
+            Pick(w, "tabMail", mails, "listMail", 3, "gf", null); // a written "&lt;" stays as it is
+            Assert.Contains("say hi to your corp &lt;3", app.Ui(() => text.Text));
+            Pick(w, "tabMail", mails, "listMail", 3, "gf", "showOriginalMailToolStripMenuItem");
+            Assert.Contains("say hi to your corp &lt;3", app.Ui(() => text.Text));
 
             var wallet = F<WalletHistoryList>(w, "walletHistoryList");
             var rows = L(wallet, "listWallet");
@@ -164,6 +176,8 @@ namespace APIchecker.Tests
             Assert.Equal("2 10", app.Ui(() => pages.Text + " " + rows.Items.Count));
             app.Ui(() => pages.SelectedIndex = 6);
             Assert.Equal(1, app.Ui(() => rows.Items.Count));
+            var market = L(F<MarketHistoryList>(w, "marketHistoryList"), "listMarket"); // every transaction, 15 of them buys
+            Assert.Equal("61 15", app.Ui(() => market.Items.Count + " " + market.Items.Cast<ListViewItem>().Count(i => i.SubItems[1].Text == "Buy")));
 
             var assets = L(w, "treeListAssets");
             app.Ui(() => F<TabControl>(w, "tabResultView").SelectedTab = F<TabPage>(w, "tabAssets"));

@@ -88,6 +88,15 @@ namespace APIchecker
       }
       #endregion
 
+      protected override void Dispose( bool disposing )
+      {
+         if( disposing )
+         {
+            this.toolTip.Dispose( );
+         }
+         base.Dispose( disposing );
+      }
+
       #region Events
 
       private void listView_KeyDown( object sender, KeyEventArgs e )

@@ -42,12 +42,14 @@ namespace EVE.Net.Character
 
         public class Transaction
         {
+            public DateTime transactionDateTime;
             public long transactionID;
             public int quantity;
             public string typeName;
             public decimal price;
             public long clientID;
             public string clientName;
+            public string transactionType;
         }
 
         public WalletTransactions(string keyID, string vCode, string characterID) : base(keyID, vCode, characterID) { }
