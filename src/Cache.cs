@@ -38,8 +38,12 @@ namespace APIchecker
     // Destroy
     ~Cache()
     {
-      // Save the cache.
-      Save();
+      // Save the cache; an exception on the finalizer thread would end the program.
+      try
+      {
+        Save();
+      }
+      catch (Exception) { }
     }
 
     // Find by id.

@@ -136,6 +136,8 @@ namespace APIchecker
             /*! \brief Writes the types, with their prices, back to the types file.
              */
             ~JSONData() {
+                // Only data that loaded completely is written back
+                if (!this.FetchComplete) return;
                 ArrayList typeoutput = new ArrayList();
                 foreach(var i in this.Types) {
                     typeoutput.Add(i.Value.OutputTable());
@@ -151,8 +153,8 @@ namespace APIchecker
             }
 
             public void Complete() {
-                if (!this.FetchComplete) {
-                    EveData.DataThread.Join();
+                // The data thread goes on fetching prices once loaded: wait for the load, not for the thread's end
+                while (!this.FetchComplete && !EveData.DataThread.Join(100)) {
                 }
             }
 
@@ -277,10 +279,12 @@ namespace APIchecker
                         Thread.Sleep(5000);
                         String queryKeys = "";
                         int taken = 0;
+                        List<string> queried = new List<string>();
                         // Read the first 10.
                         foreach (var t in saveData._PricesToPull) {
                             if (taken >= 10) break;
                             queryKeys += "&typeid=" + t.Value.ID;
+                            queried.Add(t.Key);
                             taken++;
                         }
                         if (taken > 0) {
@@ -308,6 +312,11 @@ namespace APIchecker
                                             }
                                         }
                                     }
+                                }
+                                // Those without a price leave the queue too, or they would take its first places for good
+                                foreach (string id in queried) {
+                                    EveData.Type unpriced = null;
+                                    saveData._PricesToPull.TryRemove(id, out unpriced);
                                 }
                             } catch (Exception e) {
                                 Logger.Log(LogType.Full, "Could not read from the Eve-Central API. Error: {0}", e.Message);
@@ -487,7 +496,7 @@ namespace APIchecker
                     { "typeName", this.Name },
                     { "marketGroupID", this.MarketGroupID },
                     { "ApproxCost", this._ApproxCost },
-                    { "LastAPIPull", this.LastAPIPull.ToString("u") }
+                    { "LastAPIPull", this.LastAPIPull.ToUniversalTime().ToString("u") }
                 };
             }
         }

@@ -242,7 +242,7 @@ namespace APIchecker
 				string[] lines = null;
 				if (d.IsFile) lines = System.IO.File.ReadAllText(d.Path).Split("\n".ToCharArray());
 				else lines = d.Path.Split("\n".ToCharArray());
-				Regex headerregex = new Regex(@"^\[([a-zA-Z]+?), ([a-zA-Z0-9-'"" ]+?)\]$");
+				Regex headerregex = new Regex(@"^\[([a-zA-Z0-9 '-]+?), ([a-zA-Z0-9-'"" ]+?)\]$");
 				Regex droneregex = new Regex(@"^([a-zA-Z0-9 '-]+?) x([0-9]+?)$");
 				Fitting cur = null;
 				int curstep = 0;
@@ -309,7 +309,8 @@ namespace APIchecker
 									cur.Highs.Add(target);
 									break;
 								default:
-									if (target.Name.Contains('-')) cur.Subsystems.Add(target);
+									if (target.Name.Contains(" - ")) cur.Subsystems.Add(target); // "Legion Defensive - ...", not "Anti-EM" rigs
+									else if (count2 > 0 && cur.DroneBay.ContainsKey(target)) cur.DroneBay[target] += count2;
 									else if (count2 > 0) cur.DroneBay.Add(target, count2);
 									else cur.Rigs.Add(target);
 									break;
@@ -329,6 +330,7 @@ namespace APIchecker
 			{
 				if (d.IsFile) Logger.Log(LogType.Basic, "There was error reading fits from file '{0}': {1}", d.Path, e.Message);
 				else Logger.Log(LogType.Basic, "There was an unexpected error while parsing fits. Error: {0}", e.Message);
+				d.Finished();
 			}
 		}
 
@@ -429,8 +431,9 @@ namespace APIchecker
 									f.Subsystems.Add(t);
 									break;
 								case "drone":
-									int cnt = Convert.ToInt32(qty);
-									f.DroneBay.Add(t, cnt);
+									int cnt = string.IsNullOrEmpty(qty) ? 1 : Convert.ToInt32(qty);
+									if (f.DroneBay.ContainsKey(t)) f.DroneBay[t] += cnt;
+									else f.DroneBay.Add(t, cnt);
 									break;
 							}
 						}
@@ -445,6 +448,7 @@ namespace APIchecker
 			catch (Exception e)
 			{
 				Logger.Log(LogType.Basic, "Could not read from the specified XML file. Error: {0}", e.Message);
+				d.Finished();
 			}
 		}
 		#endregion

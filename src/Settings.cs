@@ -50,16 +50,17 @@ namespace APIchecker
             Hashtable table = File.Exists(FileName) ? JSON.JsonDecode(File.ReadAllText(FileName)) as Hashtable : null;
             if (table == null) return;
 
-            foreach (object o in (ArrayList)table["RecentProjects"]) RecentProjects.Add((string)o);
-            OpenWindows = (Windows)(int)(double)table["OpenWindows"];
-            LogType = (LogType)(int)(double)table["LogType"];
-            KeepHTMLMarkup = (bool)table["KeepHTMLMarkup"];
-            AutoSave = (bool)table["AutoSave"];
-            ClearCacheDays = (int)(double)table["ClearCacheDays"];
-            KillboardCrawlMonths = (int)(double)table["KillboardCrawlMonths"];
-            MarketStatsDays = (int)(double)table["MarketStatsDays"];
-            AwoxIgnorePods = (bool)table["AwoxIgnorePods"];
-            AwoxColor = Color.FromArgb((int)(double)table["AwoxColor"]);
+            // A value the file lacks keeps its default
+            if (table["RecentProjects"] is ArrayList) foreach (object o in (ArrayList)table["RecentProjects"]) RecentProjects.Add((string)o);
+            if (table["OpenWindows"] is double) OpenWindows = (Windows)(int)(double)table["OpenWindows"];
+            if (table["LogType"] is double) LogType = (LogType)(int)(double)table["LogType"];
+            if (table["KeepHTMLMarkup"] is bool) KeepHTMLMarkup = (bool)table["KeepHTMLMarkup"];
+            if (table["AutoSave"] is bool) AutoSave = (bool)table["AutoSave"];
+            if (table["ClearCacheDays"] is double) ClearCacheDays = (int)(double)table["ClearCacheDays"];
+            if (table["KillboardCrawlMonths"] is double) KillboardCrawlMonths = (int)(double)table["KillboardCrawlMonths"];
+            if (table["MarketStatsDays"] is double) MarketStatsDays = (int)(double)table["MarketStatsDays"];
+            if (table["AwoxIgnorePods"] is bool) AwoxIgnorePods = (bool)table["AwoxIgnorePods"];
+            if (table["AwoxColor"] is double) AwoxColor = Color.FromArgb((int)(double)table["AwoxColor"]);
         }
 
         /// <summary>

@@ -186,7 +186,7 @@ namespace APIchecker
         public static void OpenWithDefaultProgram(string target)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                System.Diagnostics.Process.Start("xdg-open", target);
+                System.Diagnostics.Process.Start("xdg-open", "\"" + target.Replace("\"", "\\\"") + "\""); // one argument, spaces and all
             else
                 System.Diagnostics.Process.Start(target);
         }

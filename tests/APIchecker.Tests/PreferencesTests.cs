@@ -73,6 +73,13 @@ namespace APIchecker.Tests
                 Assert.Equal(new object[] { 1, 20m }, app.Ui(() => new object[] {
                     App.Field<ComboBox>(window, "comboLogType").SelectedIndex, App.Field<NumericUpDown>(window, "numericMarketStats").Value }));
             }
+            // A settings file without some of the values (an older version's): those keep their defaults
+            var table = (System.Collections.Hashtable)JSON.JsonDecode(File.ReadAllText(Settings.FileName));
+            table.Remove("MarketStatsDays");
+            table.Remove("AwoxColor");
+            File.WriteAllText(Settings.FileName, JSON.JsonEncode(table));
+            using (var app = new App(true))
+                Assert.Equal(new object[] { 12, 3, Color.LightSalmon.ToArgb() }, new object[] { Settings.Current.KillboardCrawlMonths, Settings.Current.MarketStatsDays, Settings.Current.AwoxColor.ToArgb() });
         }
 
         [Fact]

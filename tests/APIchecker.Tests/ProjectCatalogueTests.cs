@@ -1,4 +1,5 @@
 // Issue 6: the Fittings, Standings and Skillsets tabs of a project opened with File > New.
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -99,6 +100,22 @@ namespace APIchecker.Tests
                 var fl = AddFits(app, po, null, xml);
                 Assert.Equal(new[] { "Caracal|File Caracal|H0/M0/L1/R0|", "Drake|XML Drake|H1/M0/L1/R0|" }, Rows(app, fl.List));
                 Assert.Equal(5, app.Ui(() => po.Project.Fittings[1].DroneBay.Values.Single()));
+
+                // A faction hull, an "Anti-" rig and one drone type on two lines, then another fit
+                var navy = new EveData.Type(new Hashtable { { "typeID", 17713.0 }, { "typeName", "Stabber Fleet Issue" }, { "marketGroupID", 4.0 } });
+                var rig = new EveData.Type(new Hashtable { { "typeID", 31724.0 }, { "typeName", "Medium Anti-EM Screen Reinforcer I" }, { "marketGroupID", 955.0 } });
+                app.Ui(() => { EveData.Data.Types.Add(navy.ID, navy); EveData.Data.Types.Add(rig.ID, rig); });
+                try
+                {
+                    AddFits(app, po, "[Stabber Fleet Issue, Navy Stabber]\nDamage Control II\n\n\n\nMedium Anti-EM Screen Reinforcer I\n\nHobgoblin II x2\nHobgoblin II x3\n\n[Merlin, After]\nDamage Control II");
+                    Assert.Equal(new[] { "Caracal|File Caracal|H0/M0/L1/R0|", "Drake|XML Drake|H1/M0/L1/R0|", "Merlin|After|H0/M0/L1/R0|", "Stabber Fleet Issue|Navy Stabber|H0/M0/L1/R1|" }, Rows(app, fl.List));
+                    Fitting fit = po.Project.Fittings.Single(f => f.Name == "Navy Stabber");
+                    Assert.Equal("0 Hobgoblin II x5", fit.Subsystems.Count + " " + string.Join(",", fit.DroneBay.Select(p => p.Key.Name + " x" + p.Value)));
+                }
+                finally
+                {
+                    app.Ui(() => { EveData.Data.Types.Remove(navy.ID); EveData.Data.Types.Remove(rig.ID); });
+                }
             }
         }
 

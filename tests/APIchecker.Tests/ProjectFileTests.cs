@@ -318,11 +318,16 @@ namespace APIchecker.Tests
             File.WriteAllText(old, "");
             File.WriteAllText(fresh, "");
             File.SetLastWriteTime(old, DateTime.Now.AddDays(-3)); // Mono's creation time is the older of change and write time
+            GC.Collect(); // the caches of the programs that ran before in this process save theirs now, not later
+            GC.WaitForPendingFinalizers();
+            File.Delete(Cache.CacheFile);
+            app.Ui(() => Cache.Current.Handle(prefix, "Pilot " + prefix)); // an ID and name learnt while the program ran
 
             app.Ui(() => app.Main.Close());
             Assert.Equal((double)(int)(ScanSettings.All & ~ScanSettings.Wallet), ((Hashtable)JSON.JsonDecode(File.ReadAllText(path)))["ScanSettings"]);
             Assert.False(File.Exists(old));
             Assert.True(File.Exists(fresh));
+            Assert.Contains(prefix, File.ReadAllText(Cache.CacheFile));
             File.Delete(fresh);
             using (var again = new App(true)) Assert.Equal(new[] { path, "Clear &list" }, RecentMenu(again));
         }

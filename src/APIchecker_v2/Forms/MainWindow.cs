@@ -463,6 +463,7 @@ using EVE.Net;
 							System.IO.File.Delete(fileName);
 						}
 					}
+					Cache.Current.Save();
 				}
 				catch(Exception)
 				{

@@ -224,7 +224,7 @@ namespace APIchecker
 
         public void Complete()
         {
-            if (FetchComplete == false)
+            if (FetchComplete == false && BackgroundThread != null)
                 BackgroundThread.Join();
         }
 
@@ -297,6 +297,7 @@ namespace APIchecker
                         if (transactions.error != null)
                         {
                             Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch wallet transactions for character {0}: {1}", info.CharSheet.name, transactions.error.errorMsg);
+                            info._ScanResults[ScanSettings.Transactions] = ScanResult.Failure;
                         }
                         if (transactions.transactions.Count > 0)
                         {
@@ -311,7 +312,8 @@ namespace APIchecker
                         else break;
                     } while (true);
 
-                    info._ScanResults.Add(ScanSettings.Transactions, ScanResult.Success);
+                    if (!info._ScanResults.ContainsKey(ScanSettings.Transactions))
+                        info._ScanResults.Add(ScanSettings.Transactions, ScanResult.Success);
                 }
                 else info._ScanResults.Add(ScanSettings.Transactions, ScanResult.Failure);
             }
@@ -335,6 +337,7 @@ namespace APIchecker
                         if (journal.error != null)
                         {
                             Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch wallet information for character {0}: {1}", info.CharSheet.name, journal.error.errorMsg);
+                            info._ScanResults[ScanSettings.Wallet] = ScanResult.Failure;
                         }
                         if (journal.transactions.Count > 0)
                         {
@@ -355,7 +358,8 @@ namespace APIchecker
                         }
                         else break;
                     } while (true);
-                    info._ScanResults.Add(ScanSettings.Wallet, ScanResult.Success);                                      
+                    if (!info._ScanResults.ContainsKey(ScanSettings.Wallet))
+                        info._ScanResults.Add(ScanSettings.Wallet, ScanResult.Success);
                 }
                 else info._ScanResults.Add(ScanSettings.Wallet, ScanResult.Failure);
             }
@@ -416,7 +420,7 @@ namespace APIchecker
                             if (body.error != null)
                             {
                                 Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch mail data from character {0}: {1}", info.CharSheet.name, body.error.errorMsg);
-                                info._ScanResults.Add(ScanSettings.Mail, ScanResult.Failure);
+                                info._ScanResults[ScanSettings.Mail] = ScanResult.Failure;
                             }
                             else
                             {
@@ -519,6 +523,7 @@ namespace APIchecker
                     if (cContracts.error != null)
                     {
                         Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch contract data from character {0}: {1}", info.CharSheet.name, cContracts.error.errorMsg);
+                        info._ScanResults.Add(ScanSettings.Contracts, ScanResult.Failure);
                     }
                     foreach (var entry in cContracts.contractList)
                     {
@@ -527,7 +532,8 @@ namespace APIchecker
                         ContractList.Add(new ContractContainer(entry, items.itemList));
                     }
 
-                    info._ScanResults.Add(ScanSettings.Contracts, ScanResult.Success);
+                    if (!info._ScanResults.ContainsKey(ScanSettings.Contracts))
+                        info._ScanResults.Add(ScanSettings.Contracts, ScanResult.Success);
                 }
                 else info._ScanResults.Add(ScanSettings.Contracts, ScanResult.Failure);
             }
@@ -621,6 +627,7 @@ namespace APIchecker
                     if (assets.error != null)
                     {
                         Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch assets from character {0}: {1}", info.CharSheet.name, assets.error.errorMsg);
+                        info._ScanResults.Add(ScanSettings.Assets, ScanResult.Failure);
                     }
                     foreach (var asset in assets.assets)
                     {
@@ -659,7 +666,8 @@ namespace APIchecker
                             }
                         }
                     }
-                    info._ScanResults.Add(ScanSettings.Assets, ScanResult.Success);
+                    if (!info._ScanResults.ContainsKey(ScanSettings.Assets))
+                        info._ScanResults.Add(ScanSettings.Assets, ScanResult.Success);
                 }
                 else info._ScanResults.Add(ScanSettings.Assets, ScanResult.Failure);
             }
@@ -680,6 +688,7 @@ namespace APIchecker
                     if (esiContacts.error != null)
                     {
                         Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch contact data from character {0}: {1}", info.CharSheet.name, esiContacts.error.errorMsg);
+                        info._ScanResults.Add(ScanSettings.Contacts, ScanResult.Failure);
                     }
 
                     foreach (var entry in esiContacts.contactList)
@@ -757,7 +766,8 @@ namespace APIchecker
                             ContactList.Add(entry.contactName, contact);
                         }
                     }
-                    info._ScanResults.Add(ScanSettings.Contacts, ScanResult.Success);
+                    if (!info._ScanResults.ContainsKey(ScanSettings.Contacts))
+                        info._ScanResults.Add(ScanSettings.Contacts, ScanResult.Success);
                 }
                 else info._ScanResults.Add(ScanSettings.Contacts, ScanResult.Failure);
             }
@@ -894,7 +904,7 @@ namespace APIchecker
             info._ContactList = ContactList;
             #endregion
             info.FetchComplete = true;
-            String FinishMessage = String.Format("Finished social parsing for {0}; completed in {1:s\\s}.", sheet.name, startTime - DateTime.Now);
+            String FinishMessage = String.Format("Finished social parsing for {0}; completed in {1:0}s.", sheet.name, (DateTime.Now - startTime).TotalSeconds);
             Job.PerformStep(FinishMessage);
             Logger.Log(LogType.Full, FinishMessage);
         }
@@ -946,7 +956,7 @@ namespace APIchecker
             Settings.Current.MainWindow.Invoke(Settings.Current.MainWindow.MDIParentInvoke, TemporaryWindow);
             _Window = TemporaryWindow;
             _PreloadComplete = true;
-            String FinishMessage = String.Format("Finished preloading social life window for {0}; completed in {1:s\\s}.", this.CharSheet.name, startTime - DateTime.Now);
+            String FinishMessage = String.Format("Finished preloading social life window for {0}; completed in {1:0}s.", this.CharSheet.name, (DateTime.Now - startTime).TotalSeconds);
             Job.PerformStep(FinishMessage);
         }
 

@@ -82,8 +82,8 @@ namespace APIchecker
                         }
                     }
                     item.Tag = (object)sheet;
-                    before = d.startDate;
                 }
+                before = d.startDate;
             }
             listView.Sort();
             this.ResumeLayout(true);

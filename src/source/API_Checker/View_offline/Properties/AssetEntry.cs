@@ -89,6 +89,8 @@ namespace APIchecker
       this.Singleton = item.singleton;
       if (this.Singleton)
         this.BlueprintType = (BlueprintType)item.rawQuantity;
+      else
+        this.BlueprintType = BlueprintType.Original; // packaged blueprints are originals
       foreach (EVE.Net.Character.AssetList.Item asset in item.contents)
       {
         AssetEntry ae = new AssetEntry();
