@@ -142,7 +142,11 @@ namespace APIchecker
                 foreach(var i in this.Types) {
                     typeoutput.Add(i.Value.OutputTable());
                 }
-                File.WriteAllText("data/Type.js", JSON.JsonEncode(typeoutput));
+                try {
+                    File.WriteAllText("data/Type.js", JSON.JsonEncode(typeoutput));
+                } catch (Exception) {
+                    // A program folder that can't be written: an exception on the finalizer thread would end the program
+                }
             }
 
             public void FindPrice(EveData.Type t)
