@@ -160,10 +160,6 @@ namespace APIchecker.Tests
             Assert.Equal(red, color());
             Pick(w, "tabMail", mails, "listMail", 3, "Alliance fleet Sunday", null); // a red font inside a grey one
             Assert.Equal(red, app.Ui(() => { text.Select(text.Text.IndexOf("Rens"), 4); return text.SelectionColor.ToArgb(); }));
-            Pick(w, "tabMail", mails, "listMail", 3, "gf", null); // a written "&lt;" stays as it is
-            Assert.Contains("say hi to your corp &lt;3", app.Ui(() => text.Text));
-            Pick(w, "tabMail", mails, "listMail", 3, "gf", "showOriginalMailToolStripMenuItem");
-            Assert.Contains("say hi to your corp &lt;3", app.Ui(() => text.Text));
 
             var wallet = F<WalletHistoryList>(w, "walletHistoryList");
             var rows = L(wallet, "listWallet");

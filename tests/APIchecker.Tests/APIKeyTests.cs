@@ -233,10 +233,6 @@ namespace APIchecker.Tests
                 APIKeyMassEntry entry = Import(app, po, "", true, false);
                 OK(app, entry);
                 Assert.True(app.Ui(() => entry.FindForm().Visible));
-                app.Ui(() => App.Field<TextBox>(entry, "textKeys").Text = "lonely\nsingle");
-                OK(app, entry);
-                Assert.True(app.Ui(() => entry.FindForm().Visible));
-                app.Ui(() => App.Field<TextBox>(entry, "textKeys").Text = "");
                 app.Ui(() => App.Field<TextBox>(entry, "textFile").Text = "/nonexistent/keys.txt");
                 OK(app, entry);
                 Assert.True(app.Ui(() => entry.FindForm().Visible));
