@@ -177,11 +177,11 @@ namespace APIchecker
             {
                 if (key.CharInfoList.Count > 0)
                 {
-                    TreeNode node2 = this.treeAPIKeys.Nodes.Add(string.Format("{0} ({1})", key.KeyID, key.CharInfoList.Count));
-                    node2.Tag = key;
+                    TreeNode keyNode = this.treeAPIKeys.Nodes.Add(string.Format("{0} ({1})", key.KeyID, key.CharInfoList.Count));
+                    keyNode.Tag = key;
                     foreach (CharacterInformation character in key.CharInfoList)
                     {
-                        TreeNode node = node2.Nodes.Add(string.Format("{0} ({1})", character.CharSheet.name, character.CharSheet.allianceID > 0 ? character.CharSheet.allianceName : character.CharSheet.corporationName));
+                        TreeNode node = keyNode.Nodes.Add(string.Format("{0} ({1})", character.CharSheet.name, character.CharSheet.allianceID > 0 ? character.CharSheet.allianceName : character.CharSheet.corporationName));
                         node.Tag = character;
                         if (first)
                         {
@@ -213,23 +213,23 @@ namespace APIchecker
         }
 
         // Helper
-        private void DisplayScanResult(Label obj, CharacterInformation.ScanResult result)
+        private void DisplayScanResult(Label label, CharacterInformation.ScanResult result)
         {
-            if (obj == null)
+            if (label == null)
                 return;
             switch (result)
             {
                 case CharacterInformation.ScanResult.NotRan:
-                    obj.ForeColor = Color.Black;
-                    obj.Text = "Not ran";
+                    label.ForeColor = Color.Black;
+                    label.Text = "Not ran";
                     break;
                 case CharacterInformation.ScanResult.Failure:
-                    obj.ForeColor = Color.Red;
-                    obj.Text = "Failure";
+                    label.ForeColor = Color.Red;
+                    label.Text = "Failure";
                     break;
                 case CharacterInformation.ScanResult.Success:
-                    obj.ForeColor = Color.Green;
-                    obj.Text = "Success";
+                    label.ForeColor = Color.Green;
+                    label.Text = "Success";
                     break;
             }
         }
@@ -276,15 +276,15 @@ namespace APIchecker
             {
                 if (skillInTraining.skillInTraining)
                 {
-                    string str = "Unknown skill";
+                    string skillName = "Unknown skill";
                     EveData.Type type = null;
                     if (EveData.Data.Types.TryGetValue(skillInTraining.trainingTypeID.ToString(), out type))
                     {
-                        str = type.Name;
+                        skillName = type.Name;
                     }
-                    string text = string.Format("{0} to level {1}", str, skillInTraining.trainingToLevel);
-                    this.labelSkillInTraining.Text = text;
-                    this.toolTip.SetToolTip(this.labelSkillInTraining, text);
+                    string skillText = string.Format("{0} to level {1}", skillName, skillInTraining.trainingToLevel);
+                    this.labelSkillInTraining.Text = skillText;
+                    this.toolTip.SetToolTip(this.labelSkillInTraining, skillText);
                 }
                 else
                 {
@@ -308,39 +308,39 @@ namespace APIchecker
             this.labelJumpActivation.Text = charSheet.jumpActivation.ToString("G");
             this.labelJumpFatigue.Text = charSheet.jumpFatigue.ToString("G");
             this.labelJumpLastUpdate.Text = charSheet.jumpLastUpdate.ToString("G");
-            int num = 0;
-            int num2 = 0;
-            foreach (KeyValuePair<string, Kill> current in LastCharacter.KillList)
+            int totalAwox = 0;
+            int characterAwox = 0;
+            foreach (KeyValuePair<string, Kill> entry in LastCharacter.KillList)
             {
-                if (current.Value.Awox)
+                if (entry.Value.Awox)
                 {
-                    num++;
+                    totalAwox++;
                 }
-                if (current.Value.DetectAwoxing(LastCharacter.CharInfo.characterName))
+                if (entry.Value.DetectAwoxing(LastCharacter.CharInfo.characterName))
                 {
-                    num2++;
+                    characterAwox++;
                 }
             }
-            string text2 = "Unlikely";
-            if (num2 > 8)
+            string awoxProbability = "Unlikely";
+            if (characterAwox > 8)
             {
-                text2 = "Highly likely";
+                awoxProbability = "Highly likely";
             }
-            else if (num2 > 2)
+            else if (characterAwox > 2)
             {
-                text2 = "Likely";
+                awoxProbability = "Likely";
             }
-            else if (num2 > 0)
+            else if (characterAwox > 0)
             {
-                text2 = "Possible";
+                awoxProbability = "Possible";
             }
-            this.labelTotalAwox.Text = num.ToString();
-            this.labelAwox.Text = num2.ToString();
-            this.labelAwoxProbability.Text = text2;
-            foreach (KeyValuePair<CharacterInformation.ScanSettings, CharacterInformation.ScanResult> current2 in LastCharacter.ScanResults)
+            this.labelTotalAwox.Text = totalAwox.ToString();
+            this.labelAwox.Text = characterAwox.ToString();
+            this.labelAwoxProbability.Text = awoxProbability;
+            foreach (KeyValuePair<CharacterInformation.ScanSettings, CharacterInformation.ScanResult> scan in LastCharacter.ScanResults)
             {
                 Label label = null;
-                switch (current2.Key)
+                switch (scan.Key)
                 {
                     case CharacterInformation.ScanSettings.Contacts:
                         label = this.labelScanContacts;
@@ -372,7 +372,7 @@ namespace APIchecker
                 }
                 if (label != null)
                 {
-                    DisplayScanResult(label, current2.Value);
+                    DisplayScanResult(label, scan.Value);
                 }
             }
             AccountStatus accountStatus = new AccountStatus(charSheet.keyID, charSheet.vCode, charSheet.actorID);
@@ -417,22 +417,22 @@ namespace APIchecker
             CharacterInformation LastCharacter = this.GetCharacter();
             if (LastCharacter == null)
                 return;
-            int num = 0;
-            double num2 = 0.0;
-            foreach (AssetEntry current in LastCharacter.AssetListUnsorted)
+            int withoutPrice = 0;
+            double totalValue = 0.0;
+            foreach (AssetEntry asset in LastCharacter.AssetListUnsorted)
             {
-                if (current.Cost > 0.0)
+                if (asset.Cost > 0.0)
                 {
-                    num2 += current.Cost * (double)current.Quantity;
+                    totalValue += asset.Cost * asset.Quantity;
                 }
                 else
                 {
-                    num++;
+                    withoutPrice++;
                 }
             }
-            this.labelAssetsAmount.Text = string.Format("{0} ({1} without price)", LastCharacter.AssetListUnsorted.Count.ToString(), num.ToString());
+            this.labelAssetsAmount.Text = string.Format("{0} ({1} without price)", LastCharacter.AssetListUnsorted.Count.ToString(), withoutPrice.ToString());
             this.labelAssetsLocations.Text = LastCharacter.AssetList.Count.ToString();
-            this.labelAssetsTotal.Text = Util.FormatNumber((decimal)num2);
+            this.labelAssetsTotal.Text = Util.FormatNumber((decimal)totalValue);
         }
 
         private void linkAssetsRefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -447,11 +447,11 @@ namespace APIchecker
 
         public static void EnableSocialLifeFunc()
         {
-            foreach (Form current in Settings.Current.MainWindow.MdiChildren)
+            foreach (Form child in Settings.Current.MainWindow.MdiChildren)
             {
-                if (current is ParsingResultOverviewWindow)
+                if (child is ParsingResultOverviewWindow)
                 {
-                    ParsingResultOverviewWindow parsingResultOverviewWindow = current as ParsingResultOverviewWindow;
+                    ParsingResultOverviewWindow parsingResultOverviewWindow = child as ParsingResultOverviewWindow;
                     if (parsingResultOverviewWindow.InvokeRequired)
                     {
                         parsingResultOverviewWindow.Invoke(parsingResultOverviewWindow.EnableSocialLifeButton);
@@ -469,7 +469,7 @@ namespace APIchecker
             this.buttonSocial.Enabled = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSocial_Click(object sender, EventArgs e)
         {
             if (this.LastCharacter.Window != null)
             {
@@ -694,7 +694,7 @@ namespace APIchecker
             this.buttonSocial.TabIndex = 57;
             this.buttonSocial.Text = "Totally well placed button to show social life";
             this.buttonSocial.UseVisualStyleBackColor = true;
-            this.buttonSocial.Click += new System.EventHandler(this.button1_Click);
+            this.buttonSocial.Click += new System.EventHandler(this.buttonSocial_Click);
             // 
             // tabResultView
             // 
