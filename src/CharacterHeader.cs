@@ -50,18 +50,18 @@ namespace APIchecker
                 birthday = rec.startDate;
 
             labelName.Text = info.characterName;
-            pictureAvatar.ImageLocation = String.Format(Resources.CharAvatarURI, (object)info.characterID);
+            pictureAvatar.ImageLocation = String.Format(Resources.CharAvatarURI, info.characterID);
 
             labelCorp.Text = info.corporation;
             labelCorpDuration.Text = Util.FormatTimeSpan(DateTime.Now - info.corporationDate, false);
-            pictureCorp.ImageLocation = String.Format(Resources.CorpAvatarURI, (object)info.corporationID);
+            pictureCorp.ImageLocation = String.Format(Resources.CorpAvatarURI, info.corporationID);
 
 
             if (info.allianceID > 0)
             {
                 labelAlliance.Text = info.alliance;
                 labelAllianceDuration.Text = Util.FormatTimeSpan(DateTime.Now - info.allianceDate, false);
-                pictureAlliance.ImageLocation = String.Format(Resources.AllianceAvatarURI, (object)info.allianceID);
+                pictureAlliance.ImageLocation = String.Format(Resources.AllianceAvatarURI, info.allianceID);
             }
             else
             {

@@ -81,7 +81,7 @@ namespace APIchecker
                                 break;
                         }
                     }
-                    item.Tag = (object)sheet;
+                    item.Tag = sheet;
                 }
                 before = d.startDate;
             }
@@ -233,7 +233,7 @@ namespace APIchecker
                 item.SubItems.Add(val.FinalBlow.characterName + " (" + (string.IsNullOrEmpty(val.FinalBlow.allianceName) ? val.FinalBlow.corporationName : val.FinalBlow.allianceName) + ")");
                 item.SubItems.Add(string.Format("{0} - {1} ({2})", EveData.Data.Regions[val.solarSystem.RegionID].Name, val.solarSystem.Name, Util.FormatNumber(Convert.ToDecimal(val.solarSystem.Security))));
                 item.SubItems.Add(string.Format("Involved: {0} / Damage taken: {1} / Estimated value: {2}", val.involvedPartyCount, val.damageTaken, Util.FormatNumber(Convert.ToDecimal(val.ISK))));
-                item.Tag = (object)it.Value;
+                item.Tag = it.Value;
                 if (val.Awox)
                     item.BackColor = Settings.Current.AwoxColor;
                 listKillHistory.Items.Add(item);
