@@ -11,10 +11,10 @@ namespace APIchecker
         {
         }
 
-        public ContractContainer(EVE.Net.Character.Contracts.Contract c, System.Collections.Generic.List<EVE.Net.Character.ContractItems.Item> i)
+        public ContractContainer(EVE.Net.Character.Contracts.Contract contract, System.Collections.Generic.List<EVE.Net.Character.ContractItems.Item> items)
         {
-            this.Contract = c;
-            this.Items = i;
+            this.Contract = contract;
+            this.Items = items;
             this.IssuerName = "";
             this.AcceptorName = "";
         }

@@ -36,8 +36,8 @@ namespace APIchecker
         private Label labelOfferedItemsText;
         private ColumnHeader columnItemsType;
         private ColumnHeader columnItemsAmount;
-        private ColumnHeader columnHeader1;
-        private ColumnHeader columnHeader2;
+        private ColumnHeader columnRequestedItemsType;
+        private ColumnHeader columnRequestedItemsAmount;
         private Label labelRequestedItemsText;
         public ListView listOfferedItems;
         public ListView listRequestedItems;
@@ -162,8 +162,8 @@ namespace APIchecker
             this.columnItemsType = new System.Windows.Forms.ColumnHeader();
             this.columnItemsAmount = new System.Windows.Forms.ColumnHeader();
             this.listRequestedItems = new ListViewExt();
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnRequestedItemsType = new System.Windows.Forms.ColumnHeader();
+            this.columnRequestedItemsAmount = new System.Windows.Forms.ColumnHeader();
             this.labelRequestedItemsText = new System.Windows.Forms.Label();
             this.splitItems = new System.Windows.Forms.SplitContainer();
             ((System.ComponentModel.ISupportInitialize)(this.splitItems)).BeginInit();
@@ -407,8 +407,8 @@ namespace APIchecker
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.listRequestedItems.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader1,
-            this.columnHeader2});
+            this.columnRequestedItemsType,
+            this.columnRequestedItemsAmount});
             this.listRequestedItems.FullRowSelect = true;
             this.listRequestedItems.GridLines = true;
             this.listRequestedItems.Location = new System.Drawing.Point(1, 16);
@@ -419,14 +419,14 @@ namespace APIchecker
             this.listRequestedItems.View = System.Windows.Forms.View.Details;
             this.listRequestedItems.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listRequestedItems_ColumnClick);
             // 
-            // columnHeader1
+            // columnRequestedItemsType
             // 
-            this.columnHeader1.Text = "Type";
-            this.columnHeader1.Width = 163;
+            this.columnRequestedItemsType.Text = "Type";
+            this.columnRequestedItemsType.Width = 163;
             // 
-            // columnHeader2
+            // columnRequestedItemsAmount
             // 
-            this.columnHeader2.Text = "Amount";
+            this.columnRequestedItemsAmount.Text = "Amount";
             // 
             // labelRequestedItemsText
             // 
