@@ -25,7 +25,7 @@ namespace APIchecker
       
       public static implicit operator WalletEntry( EVE.Net.Character.WalletJournal.Entry item )
       {
-         return new WalletEntry( ( EVE.Net.Character.WalletJournal.Entry )item );
+         return new WalletEntry( item );
       }
       public static implicit operator EVE.Net.Character.WalletJournal.Entry( WalletEntry entry )
       {
