@@ -12,15 +12,15 @@ namespace APIchecker
     {
         public RecursiveStringHolder Output;
 
-        public MailParser(string str)
+        public MailParser(string markup)
         {
-            str = str.Replace("&lt;", "<");
-            str = str.Replace("&gt;", ">");
-            str = str.Replace("&amp;", "&"); // last, so that an escaped entity stays as written
-            str = str.Replace("<br>", "\n");
+            markup = markup.Replace("&lt;", "<");
+            markup = markup.Replace("&gt;", ">");
+            markup = markup.Replace("&amp;", "&"); // last, so that an escaped entity stays as written
+            markup = markup.Replace("<br>", "\n");
 
             this.Output = new RecursiveStringHolder(null, null, null);
-            this.Output.Parse(str);
+            this.Output.Parse(markup);
         }
 
         public void ToRichTextBox(RichTextBox richbox, bool keepmarkup = true)
@@ -53,34 +53,34 @@ namespace APIchecker
                 this.Parent = parent;
             }
 
-            public string Parse(string str)
+            public string Parse(string markup)
             {
-                while (str.IndexOf('<') != -1)
+                while (markup.IndexOf('<') != -1)
                 {
-                    int startIndex = str.IndexOf('<');
-                    int endIndex = str.IndexOf('>', startIndex);
+                    int startIndex = markup.IndexOf('<');
+                    int endIndex = markup.IndexOf('>', startIndex);
                     if (endIndex != -1)
                     {
-                        string content = str.Substring(startIndex + 1, (endIndex - startIndex) - 1);
+                        string content = markup.Substring(startIndex + 1, (endIndex - startIndex) - 1);
 
-                        Children.Add(str.Substring(0, startIndex));
-                        str = str.Remove(0, endIndex + 1);
+                        Children.Add(markup.Substring(0, startIndex));
+                        markup = markup.Remove(0, endIndex + 1);
 
-                        if (content.Length > 0L)
+                        if (content.Length > 0)
                         {
                             if (content.Substring(0, 1) == "/")
                             {
                                 content = content.Remove(0, 1);
                                 if (!string.IsNullOrEmpty(Tag) && (Tag == content))
                                 {
-                                    return str;
+                                    return markup;
                                 }
                                 for (RecursiveStringHolder parent = Parent; parent != null; parent = parent.Parent)
                                 {
                                     if (!string.IsNullOrEmpty(parent.Tag) && (parent.Tag == content))
                                     {
-                                        str = "</" + content + ">" + str;
-                                        return str;
+                                        markup = "</" + content + ">" + markup;
+                                        return markup;
                                     }
                                 }
                                 Children.Add("</" + content + ">");
@@ -97,18 +97,18 @@ namespace APIchecker
                             }
 
                             RecursiveStringHolder child = new RecursiveStringHolder(content, flags.Split(" ".ToCharArray()), this);
-                            str = child.Parse(str);
+                            markup = child.Parse(markup);
 
                             Children.Add(child);
                         }
                     }
                     else
                     {
-                        Children.Add(str.Substring(0, startIndex + 1));
-                        str = str.Remove(0, startIndex + 1);
+                        Children.Add(markup.Substring(0, startIndex + 1));
+                        markup = markup.Remove(0, startIndex + 1);
                     }
                 }
-                Children.Add(str);
+                Children.Add(markup);
                 return "";
             }
 
