@@ -8,15 +8,15 @@ namespace APIchecker
 	{
 		public enum Level { Red = -10, Orange = -5, Neutral = 0, Friendly = 5, Blue = 10, None = -20 }
 
-		public static Level ConvertToStandingLevel(Decimal num) 
+		public static Level ConvertToStandingLevel(Decimal standing) 
 		{
-			if (num > 5)
+			if (standing > 5)
 				return Level.Blue;
-			if (num > 0)
+			if (standing > 0)
 				return Level.Friendly;
-			if (num == 0)
+			if (standing == 0)
 				return Level.Neutral;
-			if (num >= -5)
+			if (standing >= -5)
 				return Level.Orange;
 			return Level.Red;
 		}
