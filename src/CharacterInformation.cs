@@ -253,27 +253,27 @@ namespace APIchecker
             Cache.Current.Handle(sheet.actorID, sheet.name);
 
             List<Jumpclone> jumps = new List<Jumpclone>();
-            Jumpclone current = new Jumpclone( new CharacterSheet.JumpClone() );
-            current.JumpClone.cloneName = "Current clone";
-            current.JumpClone.locationID = 0;
+            Jumpclone clone = new Jumpclone( new CharacterSheet.JumpClone() );
+            clone.JumpClone.cloneName = "Current clone";
+            clone.JumpClone.locationID = 0;
             foreach (CharacterSheet.Implant implant in sheet.implants)
             {
                 CharacterSheet.JumpCloneImplants imp = new CharacterSheet.JumpCloneImplants();
                 imp.jumpCloneID = 0;
                 imp.typeID = implant.typeID;
                 imp.typeName = implant.typeName;
-                current.Implants.Add(imp);
+                clone.Implants.Add(imp);
             }
-            jumps.Add(current);
+            jumps.Add(clone);
             foreach (CharacterSheet.JumpClone jump in sheet.jumpClones)
             {
-                current = new Jumpclone(jump);
+                clone = new Jumpclone(jump);
                 foreach (CharacterSheet.JumpCloneImplants implant in sheet.jumpCloneImplants)
                 {
                     if (implant.jumpCloneID == jump.jumpCloneID)
-                        current.Implants.Add(implant);
+                        clone.Implants.Add(implant);
                 }
-                jumps.Add(current);
+                jumps.Add(clone);
             }
             info._JumpCloneList = jumps;
 
@@ -553,9 +553,9 @@ namespace APIchecker
                 try
                 {
                     DateTime CurrentTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                    for (Int32 zz = 0; zz < Settings.Current.KillboardCrawlMonths; zz++)
+                    for (Int32 month = 0; month < Settings.Current.KillboardCrawlMonths; month++)
                     {
-                        if (zz != 0)
+                        if (month != 0)
                             CurrentTime = CurrentTime.AddMonths(-1);
                         try
                         {
@@ -598,10 +598,10 @@ namespace APIchecker
                         }
                         else
                         {
-                            Kill eObj = new Kill(kill);
-                            if (eObj.victimShip != null)
+                            Kill newKill = new Kill(kill);
+                            if (newKill.victimShip != null)
                             {
-                                KillList.Add(eObj.externalID, eObj);
+                                KillList.Add(newKill.externalID, newKill);
                             }
                         }
                     }
@@ -683,15 +683,15 @@ namespace APIchecker
             {
                 if (Util.CallFlags.IsSet(accessMask, Util.CallFlags.ContactList))
                 {
-                    EVE.Net.Character.ContactList esiContacts = new ContactList(info.Key.KeyID, info.Key.vCode, info.CharacterID);
-                    esiContacts.Query();
-                    if (esiContacts.error != null)
+                    EVE.Net.Character.ContactList contacts = new ContactList(info.Key.KeyID, info.Key.vCode, info.CharacterID);
+                    contacts.Query();
+                    if (contacts.error != null)
                     {
-                        Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch contact data from character {0}: {1}", info.CharSheet.name, esiContacts.error.errorMsg);
+                        Logger.Log(LogType.Full, "An unexpected error occured while trying to fetch contact data from character {0}: {1}", info.CharSheet.name, contacts.error.errorMsg);
                         info._ScanResults.Add(ScanSettings.Contacts, ScanResult.Failure);
                     }
 
-                    foreach (var entry in esiContacts.contactList)
+                    foreach (var entry in contacts.contactList)
                     {
                         if (Data.Agents.ContainsKey(entry.contactID.ToString()) == true)
                             continue;
@@ -917,11 +917,11 @@ namespace APIchecker
                 //Do it manually with a 20-second timeout to avoid hanging on poor internet connections
                 HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(String.Format(Resources.zKillboardAPIURI, type, charID, CurrentTime.Year, CurrentTime.Month, pageNum));
                 req.Timeout = ((15 * 1000) + (5 * 1000));
-                WebResponse response2 = req.GetResponse();
-                StreamReader reader = new StreamReader(response2.GetResponseStream());
+                WebResponse webResponse = req.GetResponse();
+                StreamReader reader = new StreamReader(webResponse.GetResponseStream());
                 String response = reader.ReadToEnd();
                 reader.Close();
-                response2.Close();
+                webResponse.Close();
 
                 ArrayList Decoded = (ArrayList)JSON.JsonDecode(response);
 
@@ -934,9 +934,9 @@ namespace APIchecker
                 {
                     if (entry is Hashtable)
                     {
-                        Kill eObj = new Kill((Hashtable)entry);
-                        if ((eObj.externalID != "0") && (eObj.victimShip != null) && (!KillList.ContainsKey(eObj.externalID)))
-                            KillList.Add(eObj.externalID, eObj);
+                        Kill newKill = new Kill((Hashtable)entry);
+                        if ((newKill.externalID != "0") && (newKill.victimShip != null) && (!KillList.ContainsKey(newKill.externalID)))
+                            KillList.Add(newKill.externalID, newKill);
                     }
                 }
                 pageNum += 1;
