@@ -244,9 +244,9 @@ using EVE.Net;
 				this.recentProjectsToolStripMenuItem.DropDown.Items.Clear();
 				
 				//Adds all the recent projects
-				foreach (String str in Settings.Current.RecentProjects)
+				foreach (String filename in Settings.Current.RecentProjects)
 				{
-					ToolStripMenuItem item = new ToolStripMenuItem(str);
+					ToolStripMenuItem item = new ToolStripMenuItem(filename);
 					item.Click += this.MenuFileRecentProjectClick;
 					this.recentProjectsToolStripMenuItem.DropDown.Items.Add(item);
 				}
