@@ -532,7 +532,7 @@ namespace APIchecker
                     k.CharInfoList.Clear();
                 }
 
-                foreach (CharacterInfo i in k.Characters)
+                foreach (CharacterInfo character in k.Characters)
                 {
                     ++numcharacters;
                 }
@@ -555,11 +555,11 @@ namespace APIchecker
             {
                 if (k.CharInfoList.Count != k.Characters.Count)
                 {
-                    foreach (CharacterInfo i in k.Characters)
+                    foreach (CharacterInfo character in k.Characters)
                     {
-                        CharacterInformation newChar = new CharacterInformation(k, i, tempScanSettings);
+                        CharacterInformation newChar = new CharacterInformation(k, character, tempScanSettings);
                         k.CharInfoList.Add(newChar);
-                        Logger.Log(LogType.Full, "{0} queued for social parsing.", i.characterName);
+                        Logger.Log(LogType.Full, "{0} queued for social parsing.", character.characterName);
                     }
                 }
             }
@@ -604,15 +604,15 @@ namespace APIchecker
 
             List<Form> forms = new List<Form>();
             // First: close all ParsingResultOverviewWindows opened
-            foreach (Form k in Application.OpenForms)
+            foreach (Form form in Application.OpenForms)
             {
-                if (k is ParsingResultOverviewWindow)
-                    forms.Add(k);
+                if (form is ParsingResultOverviewWindow)
+                    forms.Add(form);
             }
 
-            foreach (Form k in forms)
+            foreach (Form form in forms)
             {
-                k.Close();
+                form.Close();
             }
             forms.Clear();
 
