@@ -150,7 +150,7 @@ namespace APIchecker
         // Add API key
         private void pictureAdd_Click(object sender, EventArgs e)
         {
-            APIKeyEntry newEntry = new APIKeyEntry((PopUpBox)null);
+            APIKeyEntry newEntry = new APIKeyEntry(null);
 
             newEntry.OnAccept += new Util.WindowCallbackFunction(newAPIEntry_OK);
             newEntry.Box.Show();
