@@ -108,7 +108,7 @@ namespace APIchecker {
       APIKey ka = ke.Tag as APIKey;
 
       foreach (APIKey other in APIs) {
-        if (other != ka && ((APIObject)ke.API).keyID == other.KeyID) {
+        if (other != ka && ke.API.keyID == other.KeyID) {
           MessageBox.Show("This API key is already in the list.");
           return;
         }
