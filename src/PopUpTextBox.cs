@@ -32,7 +32,7 @@ namespace APIchecker
     		: this(box, "", "")
     	{}
     	
-        public PopUpTextBox(PopUpBox box, string label, string textbox)
+        public PopUpTextBox(PopUpBox box, string label, string value)
         {
             InitializeComponent();
             if (box == null)
@@ -41,7 +41,7 @@ namespace APIchecker
             }
 			Box   = box;
             this.Label = label;
-            this.Value = textbox;
+            this.Value = value;
             
             Box.OnAccept += this.PopUpBox_OnAccept;
             Box.AddControl(this, true);
