@@ -277,14 +277,14 @@ namespace APIchecker
 						if (string.IsNullOrEmpty(line)) curstep++;
 						else
 						{
-							int count2 = 0;
+							int quantity = 0;
 							string tname = null;
 							int tmodpos = -1;
 							if (curstep >= 3 && droneregex.IsMatch(line))
 							{
 								Match m = droneregex.Match(line);
 								tname = m.Groups[1].Value;
-								count2 = Convert.ToInt32(m.Groups[2].Value);
+								quantity = Convert.ToInt32(m.Groups[2].Value);
 							}
 							else if ((tmodpos = line.IndexOf(',')) >= 0)
 							{
@@ -310,8 +310,8 @@ namespace APIchecker
 									break;
 								default:
 									if (target.Name.Contains(" - ")) cur.Subsystems.Add(target); // "Legion Defensive - ...", not "Anti-EM" rigs
-									else if (count2 > 0 && cur.DroneBay.ContainsKey(target)) cur.DroneBay[target] += count2;
-									else if (count2 > 0) cur.DroneBay.Add(target, count2);
+									else if (quantity > 0 && cur.DroneBay.ContainsKey(target)) cur.DroneBay[target] += quantity;
+									else if (quantity > 0) cur.DroneBay.Add(target, quantity);
 									else cur.Rigs.Add(target);
 									break;
 							}
