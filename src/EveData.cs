@@ -269,9 +269,9 @@ namespace APIchecker
                         SolarSystem s = null;
                         if (saveData._SolarSystems.TryGetValue(i.solarSystemID.ToString(), out s)) {
                             if (saveData._Regions.TryGetValue(s.RegionID, out r)) {
-                                Station ss = new Station(i, r);
+                                Station station = new Station(i, r);
                                 if (!saveData._Stations.ContainsKey(i.stationID.ToString())) {
-                                    saveData._Stations.Add(i.stationID.ToString(), ss);
+                                    saveData._Stations.Add(i.stationID.ToString(), station);
                                 }
                             }
                         }
