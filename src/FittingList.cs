@@ -96,15 +96,15 @@ namespace APIchecker
         {
             if (!(call is FittingList)) return;
 
-            var item = call as FittingList;
+            var control = call as FittingList;
 
-            if (item.InvokeRequired)
+            if (control.InvokeRequired)
             {
-                item.Invoke(item.DoUpdateList);
+                control.Invoke(control.DoUpdateList);
             }
             else
             {
-                item.UpdateList();
+                control.UpdateList();
             }
         }
 
