@@ -47,7 +47,7 @@ namespace APIchecker
         lvi.SubItems.Add(cc.AcceptorName);
         lvi.SubItems.Add(cc.Contract.status);
         lvi.SubItems.Add(cc.Contract.title);
-        lvi.Tag = (object)cc;
+        lvi.Tag = cc;
         listContracts.Items.Add(lvi);
       }
     }
@@ -65,7 +65,7 @@ namespace APIchecker
           {
             ContractDetails f = new ContractDetails();
             f.DisplayContract(lvi.Tag as ContractContainer);
-            f.MdiParent = (Form)Settings.Current.MainWindow;
+            f.MdiParent = Settings.Current.MainWindow;
             f.Show();
           }
     }

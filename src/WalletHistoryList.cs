@@ -86,8 +86,8 @@ namespace APIchecker
 
 				ListViewItem lvi = new ListViewItem(ent.date.ToString("G"));
 
-				if (EveData.Data.RefTypes.ContainsKey((long)ent.refTypeID))
-					lvi.SubItems.Add(EveData.Data.RefTypes[(long)ent.refTypeID]);
+				if (EveData.Data.RefTypes.ContainsKey(ent.refTypeID))
+					lvi.SubItems.Add(EveData.Data.RefTypes[ent.refTypeID]);
 				else
 					lvi.SubItems.Add(ent.refTypeID.ToString() + " (unknown)");
 				lvi.SubItems.Add(ent.ownerName1);
