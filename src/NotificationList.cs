@@ -51,8 +51,8 @@ namespace APIchecker {
                 else
                     lVI.SubItems.Add("Unknown notification ID: " + kvP.Key.typeID.ToString());
 
-                MailParser sneaky = null;
-                lVI.SubItems.Add(ParseMessage(kvP.Key, kvP.Value, ref sneaky));
+                MailParser parser = null;
+                lVI.SubItems.Add(ParseMessage(kvP.Key, kvP.Value, ref parser));
 
                 lVI.Tag = kvP;
 
@@ -85,11 +85,11 @@ namespace APIchecker {
 
             richText.AppendText(String.Format("Sent: {0}\n\n", noticePair.Key.sentDate));
 
-            MailParser sneaky = null;
-            richText.AppendText(ParseMessage(noticePair.Key, noticePair.Value, ref sneaky));
+            MailParser parser = null;
+            richText.AppendText(ParseMessage(noticePair.Key, noticePair.Value, ref parser));
 
-            if (sneaky != null)
-                sneaky.ToRichTextBox(richText, Settings.Current.KeepHTMLMarkup);
+            if (parser != null)
+                parser.ToRichTextBox(richText, Settings.Current.KeepHTMLMarkup);
 
             richText.ResumeLayout(true);
         }
@@ -404,11 +404,11 @@ namespace APIchecker {
                     break;
 
                 case 147:
-                    EveData.Type cynoType = null;
+                    EveData.Type structureType = null;
                     pSolarSystem = null;
-                    if (EveData.Data.Types.TryGetValue(keyValuePairs["structureTypeID"], out cynoType) &&
+                    if (EveData.Data.Types.TryGetValue(keyValuePairs["structureTypeID"], out structureType) &&
                         EveData.Data.SolarSystems.TryGetValue(keyValuePairs["solarSystemID"], out pSolarSystem))
-                        retVal = String.Format("The cycle of an Entosis link has started on {0} in {1}.", cynoType.Name, pSolarSystem.Name);
+                        retVal = String.Format("The cycle of an Entosis link has started on {0} in {1}.", structureType.Name, pSolarSystem.Name);
                     break;
             }
 
