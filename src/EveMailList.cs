@@ -50,9 +50,9 @@ namespace APIchecker
 					if (CharInfo.ContactList.ContainsKey(KVP.Key.senderID.ToString()))
 						senderName = CharInfo.ContactList[KVP.Key.senderID.ToString()].Nickname;
 					else {
-						string testCache = Cache.Current.Find(KVP.Key.senderID.ToString());
-						if (testCache != null)
-							senderName = testCache;
+						string cachedName = Cache.Current.Find(KVP.Key.senderID.ToString());
+						if (cachedName != null)
+							senderName = cachedName;
 					}
 				}
 
@@ -63,17 +63,17 @@ namespace APIchecker
 						} else if (CharInfo.ContactList.ContainsKey(ID)) {
 							recipients.Add(CharInfo.ContactList[ID].Nickname);
 						} else {
-							string testCache = Cache.Current.Find(ID);
-							if (testCache != null)
-								recipients.Add(testCache);
+							string cachedName = Cache.Current.Find(ID);
+							if (cachedName != null)
+								recipients.Add(cachedName);
 						}
 					}
 				}
 
 				if (KVP.Key.toCorpOrAllianceID > 0) {
-					string tcActual = Cache.Current.Find(KVP.Key.toCorpOrAllianceID.ToString());
-					if (tcActual != null)
-						recipients.Add(tcActual);
+					string corpOrAllianceName = Cache.Current.Find(KVP.Key.toCorpOrAllianceID.ToString());
+					if (corpOrAllianceName != null)
+						recipients.Add(corpOrAllianceName);
 				}
 
 				lvi.SubItems.Add(senderName);
