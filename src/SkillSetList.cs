@@ -67,14 +67,14 @@ namespace APIchecker
       #endregion
 
       #region Access
-      public void SetImages( List<CharacterSheet.Skill> skillset )
+      public void SetImages( List<CharacterSheet.Skill> skills )
       {
-         if( skillset == null )
+         if( skills == null )
          {
             return;
          }
 
-         this._Skills = skillset;
+         this._Skills = skills;
          this._Images = true;
       }
       #endregion
