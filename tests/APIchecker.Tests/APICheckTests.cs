@@ -1,4 +1,4 @@
-// Issue 7: the API check run from ticked keys (ProjectOverview, Job, CharacterInformation) and the result overview.
+// The API check run from ticked keys (ProjectOverview, Job, CharacterInformation) and the result overview.
 using System;
 using System.IO;
 using System.Linq;
@@ -208,7 +208,7 @@ namespace APIchecker.Tests
         [Fact]
         public void ShowDetailsOpensContractKillmailKillPageAndCorporation()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "i7-open"), opened = Path.Combine(dir, "opened"); // an xdg-open that notes the page
+            string dir = Path.Combine(Path.GetTempPath(), "apichecker-open"), opened = Path.Combine(dir, "opened"); // an xdg-open that notes the page
             Directory.CreateDirectory(dir);
             File.Delete(opened);
             File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho $1 > " + opened + ".1; mv " + opened + ".1 " + opened);

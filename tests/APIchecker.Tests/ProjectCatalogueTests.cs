@@ -1,4 +1,4 @@
-// Issue 6: the Fittings, Standings and Skillsets tabs of a project opened with File > New.
+// The Fittings, Standings and Skillsets tabs of a project opened with File > New.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
