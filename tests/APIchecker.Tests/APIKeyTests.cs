@@ -45,7 +45,7 @@ namespace APIchecker.Tests
 
         static void OK(App app, Control entry)
         {
-            app.Ui(() => App.Click(App.Field<Button>(((Control)entry).FindForm(), "buttonOK")));
+            app.Ui(() => App.Click(App.Field<Button>(entry.FindForm(), "buttonOK")));
         }
 
         // Green plus, key ID and vCode, Fetch, and the entry (OK still to press)
