@@ -35,7 +35,7 @@ namespace APIchecker
       this.labelFile = new System.Windows.Forms.Label();
       this.tabFromText = new System.Windows.Forms.TabPage();
       this.textKeys = new System.Windows.Forms.TextBox();
-      this.checkImportStandings = new System.Windows.Forms.CheckBox();
+      this.checkImportKeys = new System.Windows.Forms.CheckBox();
       this.checkRunAPICheck = new System.Windows.Forms.CheckBox();
       this.labelInformation = new System.Windows.Forms.Label();
       this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -118,17 +118,17 @@ namespace APIchecker
       this.textKeys.Size = new System.Drawing.Size(350, 180);
       this.textKeys.TabIndex = 0;
       // 
-      // checkImportStandings
+      // checkImportKeys
       // 
-      this.checkImportStandings.AutoSize = true;
-      this.checkImportStandings.Checked = true;
-      this.checkImportStandings.CheckState = System.Windows.Forms.CheckState.Checked;
-      this.checkImportStandings.Location = new System.Drawing.Point(3, 3);
-      this.checkImportStandings.Name = "checkImportStandings";
-      this.checkImportStandings.Size = new System.Drawing.Size(218, 17);
-      this.checkImportStandings.TabIndex = 1;
-      this.checkImportStandings.Text = "Import these keys into the current project";
-      this.checkImportStandings.UseVisualStyleBackColor = true;
+      this.checkImportKeys.AutoSize = true;
+      this.checkImportKeys.Checked = true;
+      this.checkImportKeys.CheckState = System.Windows.Forms.CheckState.Checked;
+      this.checkImportKeys.Location = new System.Drawing.Point(3, 3);
+      this.checkImportKeys.Name = "checkImportKeys";
+      this.checkImportKeys.Size = new System.Drawing.Size(218, 17);
+      this.checkImportKeys.TabIndex = 1;
+      this.checkImportKeys.Text = "Import these keys into the current project";
+      this.checkImportKeys.UseVisualStyleBackColor = true;
       // 
       // checkRunAPICheck
       // 
@@ -162,7 +162,7 @@ namespace APIchecker
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.labelInformation);
       this.Controls.Add(this.checkRunAPICheck);
-      this.Controls.Add(this.checkImportStandings);
+      this.Controls.Add(this.checkImportKeys);
       this.Controls.Add(this.tabControl);
       this.Name = "APIKeyMassEntry";
       this.Size = new System.Drawing.Size(369, 303);
@@ -181,7 +181,7 @@ namespace APIchecker
     private System.Windows.Forms.TabControl tabControl;
     private System.Windows.Forms.TabPage tabFromFile;
     private System.Windows.Forms.TabPage tabFromText;
-    private System.Windows.Forms.CheckBox checkImportStandings;
+    private System.Windows.Forms.CheckBox checkImportKeys;
     private System.Windows.Forms.CheckBox checkRunAPICheck;
     private System.Windows.Forms.Label labelInformation;
     private System.Windows.Forms.Button buttonBrowse;

@@ -15,11 +15,11 @@ namespace APIchecker
     {
       get
       {
-        return this.checkImportStandings.Checked;
+        return this.checkImportKeys.Checked;
       }
       set
       {
-        this.checkImportStandings.Checked = value;
+        this.checkImportKeys.Checked = value;
       }
     }
 

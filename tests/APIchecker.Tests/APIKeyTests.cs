@@ -65,7 +65,7 @@ namespace APIchecker.Tests
             app.Ui(() =>
             {
                 App.Field<TextBox>(entry, "textKeys").Text = text;
-                App.Field<CheckBox>(entry, "checkImportStandings").Checked = intoProject;
+                App.Field<CheckBox>(entry, "checkImportKeys").Checked = intoProject;
                 App.Field<CheckBox>(entry, "checkRunAPICheck").Checked = runCheck;
             });
             return entry;
