@@ -84,11 +84,11 @@ namespace APIchecker
 
         #region Functions
 
-        public void SetImages(List<Skill> skillset)
+        public void SetImages(List<Skill> skills)
         {
-            if (skillset == null) return;
+            if (skills == null) return;
 
-            _Skills = skillset;
+            _Skills = skills;
             _Images = true;
         }
 
